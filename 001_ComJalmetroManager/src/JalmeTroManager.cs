@@ -246,7 +246,7 @@ namespace Com.Jalmetro.Manager {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalmetro.manager']/class[@name='JalmeTroManager']/method[@name='sharedInstance' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
 		[global::Android.Runtime.Register ("sharedInstance", "(Landroid/content/Context;)Lcom/jalmetro/manager/JalmeTroManager;", "")]
-		public static unsafe global::Com.Jalmetro.Manager.JalmeTroManager? SharedInstance (global::Android.Content.Context? context)
+		public static unsafe global::Com.Jalmetro.Manager.JalmeTroManager? GetInstance (global::Android.Content.Context? context)
 		{
 			// Here the descriptor's return type is the manager class itself, so the static lookup
 			// needs the full class path.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
-using Accessibility;
+using static Selritra.CD.APP.SOLVETO.Accessibility;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 using static Selritra.CD.APP.SOLVETO.Constants;

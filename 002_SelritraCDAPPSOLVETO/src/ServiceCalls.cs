@@ -1,8 +1,9 @@
-using Selritra.CD.APP.SOLVETO.Application;
 using System;
 using System.Threading.Tasks;
 
 using Xamarin.Forms;
+
+[assembly: Dependency(typeof(Selritra.CD.APP.SOLVETO.ServiceCalls))]
 
 namespace Selritra.CD.APP.SOLVETO
 {

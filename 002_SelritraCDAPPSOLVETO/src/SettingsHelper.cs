@@ -81,6 +81,19 @@ namespace Selritra.CD.APP.SOLVETO
             var szRetVal = readItem(eItem.ToString());
             return szRetVal == null ? iDefault : Convert.ToInt32(szRetVal);
         }
+        /// <summary>
+        /// Generic reads for callers naming the type: a value type comes back nullable, a nullable
+        /// type as it is. A missing entry returns the default.
+        /// </summary>
+        public static T? ReadItem<T>(Item eItem, T? tDefault) where T : struct
+        {
+            return ReadItem<T?>(eItem, (object)tDefault);
+        }
+        public static T ReadItem<T>(Item eItem, object oDefault)
+        {
+            var szRetVal = readItem(eItem.ToString());
+            return szRetVal == null ? (T)oDefault : (T)Convert.ChangeType(szRetVal, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T));
+        }
         static string readItem(string szSettingName)
         {
             var iDeviceSettings = DependencyService.Get<ILocalSettings>();

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Selritra.CD.APP.SOLVETO.Resources;
 using System.Diagnostics;
 using System.Windows.Input;
-using Selritra.CD.XamarinCommon.Businesslogic.Extensions;
 using System.Collections.Generic;
 
 namespace Selritra.CD.APP.SOLVETO
@@ -280,7 +279,7 @@ namespace Selritra.CD.APP.SOLVETO
 
             BiometricHelper bioHelper = DependencyService.Get<BiometricHelper>();
             // Check if the Device AND Local Device OS supports biometric check.
-            bool bCanUseBiometric = bioHelper.CheckDeviceHarwareForBiometricA(bSuppressAlerts: false).GetAwaiter().GetResult();
+            bool bCanUseBiometric = bioHelper.CheckDeviceHarwareForBiometricA(allowAlternativeAuthentication: false).GetAwaiter().GetResult();
             
             //Set Biometrics Switch according to the wider decision whether 'Biometrics' aka. Touch ID through fingerprintPlugin is able to work.
             if (bCanUseBiometric == false)
@@ -495,7 +494,7 @@ namespace Selritra.CD.APP.SOLVETO
             {
                 BiometricHelper bioHelper = DependencyService.Get<BiometricHelper>();
                 // Blocks the calling thread until the check completes.
-                bool bCanBiometricBeUsed = bioHelper.CanUseBiometric(bSuppressAlerts: false).GetAwaiter().GetResult();
+                bool bCanBiometricBeUsed = bioHelper.CanUseBiometric(bIsSettingsPage: false).GetAwaiter().GetResult();
                 if ( bCanBiometricBeUsed == false ) 
                 {
                     bIsBiometricEnabled = false;

@@ -77,10 +77,10 @@ namespace Selritra.CD.APP.SOLVETO.Droid
 
 
             // Any failure to find a connected network, including an empty network list, reports
-            // None.
+            // Disconnnected.
             if (hasConnection == false)
             {
-                return eConnectivityState.None;
+                return eConnectivityState.Disconnnected;
             }
             else
             {

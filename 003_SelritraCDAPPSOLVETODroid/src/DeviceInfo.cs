@@ -3,9 +3,10 @@ using System.Threading.Tasks;
 using AndroidX.Core.App;
 using Selritra.CD.APP.SOLVETO;
 using Selritra.CD.APP.SOLVETO.Droid;
-using Selritra.CD.APP.SOLVETO.Views.CustomPopups;
 using Xamarin.Forms;
 using static Android.Provider.Settings;
+
+[assembly: Xamarin.Forms.Dependency(typeof(Selritra.CD.APP.SOLVETO.Droid.DeviceInfo))]
 
 namespace Selritra.CD.APP.SOLVETO.Droid
 {
@@ -60,7 +61,7 @@ namespace Selritra.CD.APP.SOLVETO.Droid
             bool bResults = NotificationManagerCompat.From(Android.App.Application.Context).AreNotificationsEnabled();
             // Marks the opt-in popup as shown even when it was never displayed, so
             // CheckInitialPushPermissionSettingsAndShowOptinPopUp does not show it later.
-            SettingsHelper.WriteItem(SettingsHelper.Item.S_OPTIN_PERMISSION_POPUP_SHOWED, true);
+            SettingsHelper.WriteItem(SettingsHelper.Item.HasShownOrDonotShowPermissionPopup, true);
             EnableDisableAppPushPermissions(bResults, bFromSettingsPage);
             return bResults;
         }
@@ -71,8 +72,8 @@ namespace Selritra.CD.APP.SOLVETO.Droid
             // unchanged.
             if (!bFromSettingsPage)
             {
-                SettingsHelper.UpsertItem(SettingsHelper.Item.APP_PERMISSION_ALERTS_OPT_IN, bShouldGrantPermissions);
-                SettingsHelper.UpsertItem(SettingsHelper.Item.APP_PERMISSION_PUSH_OPT_IN, bShouldGrantPermissions);
+                SettingsHelper.UpsertItem(SettingsHelper.Item.PushServiceDelivery, bShouldGrantPermissions);
+                SettingsHelper.UpsertItem(SettingsHelper.Item.PushPromotion, bShouldGrantPermissions);
             }
         }
 
@@ -94,7 +95,7 @@ namespace Selritra.CD.APP.SOLVETO.Droid
             //Sends the merged value of push service and push delivery updates on open of the app
             SettingsHelper.MergePushServiceAndDeliveryAndSendPushPermissionsToSolrirel(iCustomerNumber);
 
-            bool bOptinPermissionPopupShowed = SettingsHelper.ReadItem(SettingsHelper.Item.S_OPTIN_PERMISSION_POPUP_SHOWED, false).Value;
+            bool bOptinPermissionPopupShowed = SettingsHelper.ReadItem(SettingsHelper.Item.HasShownOrDonotShowPermissionPopup, false).Value;
             // The popup shows only once, only for a user with saved settings, and only while
             // notifications are off; every other case records the current system state.
             if (!bOptinPermissionPopupShowed && UserInfoHelper.UserSettingsExist && !AppNotificationsAreEnabled())
@@ -114,7 +115,7 @@ namespace Selritra.CD.APP.SOLVETO.Droid
             {
                 // The flag is written before the popup is tried, so a popup that fails is not
                 // retried.
-                SettingsHelper.WriteItem(SettingsHelper.Item.S_OPTIN_PERMISSION_POPUP_SHOWED, true);
+                SettingsHelper.WriteItem(SettingsHelper.Item.HasShownOrDonotShowPermissionPopup, true);
                 // Fire-and-forget: the method returns before the popup finishes, so its return
                 // value is always false; the popup's answer is lost.
                 Task.Run(() =>

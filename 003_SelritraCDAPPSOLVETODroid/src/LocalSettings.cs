@@ -1,6 +1,6 @@
 using System.IO;
 using System.Xml;
-using Accessibility;
+using static Selritra.CD.APP.SOLVETO.Accessibility;
 using Selritra.CD.APP.SOLVETO.Droid;
 using Xamarin.Forms.Platform.Android;
 

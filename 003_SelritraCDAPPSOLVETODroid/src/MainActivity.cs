@@ -47,7 +47,7 @@ namespace Selritra.CD.APP.SOLVETO.Droid
 			AutoVerify = true)]
 	public class MainActivity : FormsAppCompatActivity
 	{
-		JalmeTroBroadcastReceiver broadcastReceiver;
+		JalmeTroUriReceiver broadcastReceiver;
 		protected override void OnCreate(Bundle bundle)
 		{
 			#region CurrentActivityPlugin
@@ -116,7 +116,7 @@ namespace Selritra.CD.APP.SOLVETO.Droid
 				SettingsHelper.SaveApplicationValue("ClearCookies", "true");
 			}
 
-			var decRegisteredCustomerNumber = SettingsHelper.ReadItem(SettingsHelper.Item.PrefCustomerNumber, defaultValue: 0);
+			var decRegisteredCustomerNumber = SettingsHelper.ReadItem(SettingsHelper.Item.CustomerNumber, iDefault: 0);
 			// API 33 added the runtime POST_NOTIFICATIONS permission; the opt-in popup is then
 			// shown from OnRequestPermissionsResult once it is granted, on older versions right
 			// away.
@@ -151,7 +151,7 @@ namespace Selritra.CD.APP.SOLVETO.Droid
 				// An empty result array means the request was cancelled; a denial shows no popup.
 				if (grantResults.Length > 0 && grantResults[0] == Permission.Granted)
 				{
-					var decRegisteredCustomerNumber = SettingsHelper.ReadItem(SettingsHelper.Item.PrefCustomerNumber, defaultValue: 0);
+					var decRegisteredCustomerNumber = SettingsHelper.ReadItem(SettingsHelper.Item.CustomerNumber, iDefault: 0);
 					DependencyService.Get<IDeviceInfo>().CheckInitialPushPermissionSettingsAndShowOptinPopUp(decRegisteredCustomerNumber.Value);
 				}
 			}
