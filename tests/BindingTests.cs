@@ -1,12 +1,10 @@
-// Issue 3: the push SDK binding (001) through the JNI stand-in, called as the app (003) calls it, and two rules of
-// the stand-in's JNI dispatch.
+// Issue 3: the push SDK binding (001) through the JNI stand-in, called as the app (003) calls it, and two rules of the
+// stand-in's JNI dispatch.
 using System.Collections.Generic;
-using System.IO;
 using Android.Runtime;
 using Com.Jalmetro.Manager;
 using Com.Jalmetro.Manager.Preferences;
 using Com.Jalmetro.Manager.Tasks;
-using StandIn;
 using Xunit;
 using JavaSide = com.jalmetro.manager.JalmeTroManager;
 
@@ -15,81 +13,73 @@ public class BindingTests
 	class ConfigurationListener : Java.Lang.Object, IPIOConfigurationListener
 	{
 		public string Result;
-		public void OnSDKConfigured (Java.Lang.Exception p0) => Result = p0 == null ? "configured" : p0.LocalizedMessage;
+		public void OnSDKConfigured(Java.Lang.Exception p0) => Result = p0 == null ? "configured" : p0.LocalizedMessage;
 	}
 
 	class RegistrationListener : Java.Lang.Object, IJalmeTroListener
 	{
 		public string Result;
-		public void OnJalmeTroError (string p0) => Result = p0;
-		public void OnJalmeTroSuccess () => Result = "registered";
+		public void OnJalmeTroError(string p0) => Result = p0;
+		public void OnJalmeTroSuccess() => Result = "registered";
 	}
 
 	class ConversionListener : Java.Lang.Object, IPIOConversionListener
 	{
 		public string Result;
-		public void OnConversionListenerFailureEventArgs (Java.Lang.Exception p0) => Result = p0.Message;
-		public void OnSuccess () => Result = "sent";
+		public void OnConversionListenerFailureEventArgs(Java.Lang.Exception p0) => Result = p0.Message;
+		public void OnSuccess() => Result = "sent";
 	}
 
 	[Fact]
-	public void ConfiguresRegistersAndTracksThroughTheBinding ()
+	public void Binding_ConfiguresRegistersAndTracks_WithListenersCalledBack()
 	{
-		string assets = DeviceState.AssetsFolder, data = DeviceState.DataFolder;
-		DeviceState.AssetsFolder = Directory.CreateTempSubdirectory ().FullName;
-		DeviceState.DataFolder = Directory.CreateTempSubdirectory ().FullName;
-		File.WriteAllText (Path.Combine (DeviceState.AssetsFolder, "jalmetro_config.json"), "{\"apiKey\": \"key\", \"accountToken\": \"token\"}");
-		JavaSide.Reset ();
-		try {
-			CallTheBindingAs003Does ();
-		} finally {
-			(DeviceState.AssetsFolder, DeviceState.DataFolder) = (assets, data);
-			JavaSide.Reset ();
+		using (new TestDevice())
+		{
+			var manager = JalmeTroManager.GetInstance(new Android.App.Application());
+			var configuration = new ConfigurationListener();
+			var registration = new RegistrationListener();
+			manager.Configure("jalmetro_config.json", configuration);
+			manager.RegisterJalmeTroListener(registration);
+			manager.RegisterApp(true);
+			manager.DeclarePreference("PUSHPROMOTION", "SELRITRA PUSH PROMOTION", JalmeTroPreference.Type.String);
+			Assert.True(manager.SetPreference("PUSHPROMOTION", "True"));
+			Assert.False(manager.SetPreference("UNDECLARED", "x"));
+			manager.TrackEvent("launch");
+			var conversion = new ConversionListener();
+			manager.TrackConversionEvent(new PIOConversionEvent { ConversionType = 3, OrderId = "A1", OrderAmount = 9.5, OrderQuantity = 2, Properties = new Dictionary<string, string>() }, conversion);
+
+			Assert.Same(manager, JalmeTroManager.GetInstance(Android.App.Application.Context));
+			Assert.Equal("True", manager.GetPreference("PUSHPROMOTION").Value.ToString());
+			Assert.Null(manager.GetPreference("UNDECLARED"));
+			Assert.Equal(("configured", "registered", "sent"), (configuration.Result, registration.Result, conversion.Result));
+			var sdk = JavaSide.Instance;
+			Assert.True(sdk.Configured && sdk.Registered && sdk.UseLocation);
+			Assert.Equal(new[] { "launch" }, sdk.Events);
+			var sent = sdk.ConversionEvents[0];
+			Assert.Equal((3, "A1", 9.5, 2), (sent.getConversionType(), sent.getOrderId(), sent.getOrderAmount(), sent.getOrderQuantity()));
 		}
 	}
 
-	static void CallTheBindingAs003Does ()
-	{
-
-		var manager = JalmeTroManager.GetInstance (new Android.App.Application ());
-		var configuration = new ConfigurationListener ();
-		var registration = new RegistrationListener ();
-		manager.Configure ("jalmetro_config.json", configuration);
-		manager.RegisterJalmeTroListener (registration);
-		manager.RegisterApp (true);
-		manager.DeclarePreference ("PUSHPROMOTION", "SELRITRA PUSH PROMOTION", JalmeTroPreference.Type.String);
-		Assert.True (manager.SetPreference ("PUSHPROMOTION", "True"));
-		Assert.False (manager.SetPreference ("UNDECLARED", "x"));
-		manager.TrackEvent ("launch");
-		var conversion = new ConversionListener ();
-		manager.TrackConversionEvent (new PIOConversionEvent { ConversionType = 3, OrderId = "A1", OrderAmount = 9.5, OrderQuantity = 2, Properties = new Dictionary<string, string> () }, conversion);
-
-		Assert.Same (manager, JalmeTroManager.GetInstance (Android.App.Application.Context));
-		Assert.Equal ("True", manager.GetPreference ("PUSHPROMOTION").Value.ToString ());
-		Assert.Null (manager.GetPreference ("UNDECLARED"));
-		Assert.Equal (("configured", "registered", "sent"), (configuration.Result, registration.Result, conversion.Result));
-		var state = JavaSide.Instance;
-		Assert.True (state.Configured && state.Registered && state.UseLocation);
-		Assert.Equal (new [] { "launch" }, state.Events);
-		Assert.Equal ((3, "A1", 9.5, 2), (state.ConversionEvents [0].getConversionType (), state.ConversionEvents [0].getOrderId (), state.ConversionEvents [0].getOrderAmount (), state.ConversionEvents [0].getOrderQuantity ()));
-	}
-
 	[Fact]
-	public void AnUnknownJniIdFailsLoudly ()
+	public void Jni_UnknownMethodOrClass_FailsLoudly()
 	{
-		var manager = JalmeTroManager.GetInstance (new Android.App.Application ());
-		var members = new XAPeerMembers ("com/jalmetro/manager/JalmeTroManager", typeof (JalmeTroManager));
-		unsafe {
-			Assert.Throws<Java.Lang.NoSuchMethodError> (() => members.InstanceMethods.InvokeVirtualVoidMethod ("trackEvents.()V", manager, null));
+		using (new TestDevice())
+		{
+			var manager = JalmeTroManager.GetInstance(new Android.App.Application());
+			var members = new XAPeerMembers("com/jalmetro/manager/JalmeTroManager", typeof(JalmeTroManager));
+			unsafe
+			{
+				Assert.Throws<Java.Lang.NoSuchMethodError>(() => members.InstanceMethods.InvokeVirtualVoidMethod("trackEvents.()V", manager, null));
+			}
+			Assert.Throws<Java.Lang.NoClassDefFoundError>(() => JNIEnv.StartCreateInstance("com/jalmetro/manager/NoSuchClass", "()V"));
 		}
-		Assert.Throws<Java.Lang.NoClassDefFoundError> (() => JNIEnv.StartCreateInstance ("com/jalmetro/manager/NoSuchClass", "()V"));
 	}
 
 	[Fact]
-	public void ADeletedReferenceCannotBeUsed ()
+	public void Jni_DeletedReference_CannotBeUsed()
 	{
-		var handle = JNIEnv.NewString ("token");
-		Assert.Equal ("token", JNIEnv.GetString (handle, JniHandleOwnership.TransferLocalRef));
-		Assert.Throws<System.InvalidOperationException> (() => JNIEnv.GetString (handle, JniHandleOwnership.DoNotTransfer));
+		var handle = JNIEnv.NewString("token");
+		Assert.Equal("token", JNIEnv.GetString(handle, JniHandleOwnership.TransferLocalRef));
+		Assert.Throws<System.InvalidOperationException>(() => JNIEnv.GetString(handle, JniHandleOwnership.DoNotTransfer));
 	}
 }

@@ -7,14 +7,19 @@ using StandIn.Device;
 using Xunit;
 using URLS = Selritra.CD.APP.SOLVETO.WebNavigationManager.URLS;
 
-[Collection("Phone")]
-public class SharedFormsTests
+public class SharedFormsTests : IDisposable
 {
 	const string SCHEME = "com.selritra.homeservices://";
+	readonly TestDevice m_oDevice = new TestDevice();
 
 	public SharedFormsTests()
 	{
 		Phone.Launch();
+	}
+
+	public void Dispose()
+	{
+		m_oDevice.Dispose();
 	}
 
 	[Fact]
@@ -51,7 +56,6 @@ public class SharedFormsTests
 		SettingsHelper.WriteItem(SettingsHelper.Item.EnableBiometricAppLevel, true);
 		Assert.True(SettingsHelper.ReadItem<bool?>(SettingsHelper.Item.EnableBiometricAppLevel, (bool?)null));
 		Assert.True(SettingsHelper.ReadItem<bool>(SettingsHelper.Item.EnableBiometricAppLevel, false).Value);
-		SettingsHelper.RemoveItem(SettingsHelper.Item.EnableBiometricAppLevel);
 	}
 
 	[Fact]

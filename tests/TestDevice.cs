@@ -19,7 +19,10 @@ public sealed class TestDevice : IDisposable
 		lock (DeviceState.PermissionRequests) DeviceState.PermissionRequests.Clear();
 		lock (DeviceState.GrantedPermissions) DeviceState.GrantedPermissions.Clear();
 		DeviceState.NotificationsEnabled = true;
+		DeviceState.SdkInt = 33; DeviceState.FingerprintSensor = DeviceState.FingerprintEnrolled = true;
 		DeviceState.NetworkOn = true;
+		DeviceState.TalkBackOn = false;
+		lock (DeviceState.Announcements) DeviceState.Announcements.Clear();
 		Alerts.Answer = Alerts.DefaultAnswer;
 		Phone.AnswerPermission = r => true;
 	}

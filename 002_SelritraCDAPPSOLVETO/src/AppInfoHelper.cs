@@ -207,7 +207,7 @@ namespace Selritra.CD.APP.SOLVETO
             try
             {
                 HttpClient client = new HttpClient();
-                string szAppConfigJSON=await client.GetStringAsync("https://cdn.config.example/app/config/"+(AppInfoHelper.IsSQABuild ? "appconfig_qa.JSON" : "AppConfig.JSON"));
+                string szAppConfigJSON=await client.GetStringAsync((Environment.GetEnvironmentVariable("SOLVETO_CONFIG_URL") ?? "https://cdn.config.example/app/config/")+(AppInfoHelper.IsSQABuild ? "appconfig_qa.JSON" : "AppConfig.JSON"));
                 MobileJSONConfig oCollConfigData=JsonConvert.DeserializeObject<MobileJSONConfig>(szAppConfigJSON);
                 Constants.eClientTypeCode eClientTypeCode=DependencyService.Get<IDeviceInfo>().ClientTypeCode;
 

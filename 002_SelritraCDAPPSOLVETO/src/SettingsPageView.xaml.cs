@@ -177,13 +177,12 @@ namespace Selritra.CD.APP.SOLVETO
         private void ExtendedSwitchBiometric_Toggled(object sender, ToggledEventArgs e)
         //---------------------------------------------------------------------------------
         {
-            // Setting IsToggled below raises Toggled again. This check against the cached value
-            // stops that second call from looping or announcing twice, so the cached field and the
-            // switch must be updated together.
+            // The check against the cached value stops a second announcement. The switch already
+            // holds e.Value: setting it again here is queued by Forms behind the view model's reset
+            // to off (device without biometrics) and the two then flip the switch forever.
             if (IsBioMetricSwitchToggled != e.Value)
             {
                 IsBioMetricSwitchToggled = e.Value;
-                ExtendedSwitchBiometric.IsToggled = e.Value;
                 // Speaks the new state, since the switch change alone may not be read out.
                 Accessibility.AnnounceAccessibility(e.Value ? "ON" : "OFF", Accessibility.AccessibilityTraits.None);
             }

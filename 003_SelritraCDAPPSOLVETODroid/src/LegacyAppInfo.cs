@@ -10,11 +10,10 @@ namespace Selritra.CD.APP.SOLVETO.Droid
     internal class LegacyAppInfo : ILegacyAppInfo
     {
         /// <summary>
-        /// Fixed paths under the app's private data folder; they are valid only while
-        /// Constants.PackageName matches the installed package.
+        /// Paths under the app's private data folder (/data/data/PACKAGE on a phone).
         /// </summary>
-        private readonly string TITANIUM_PROPERTIES_FILE = string.Format("/data/data/{0}/shared_prefs/titanium.xml", Constants.PackageName);
-        private readonly string TITANIUM_DB_FILE = string.Format("/data/data/{0}/databases/SelritraDb", Constants.PackageName);
+        private string TITANIUM_PROPERTIES_FILE => string.Format("{0}/shared_prefs/titanium.xml", Android.App.Application.Context.ApplicationInfo.DataDir);
+        private string TITANIUM_DB_FILE => string.Format("{0}/databases/SelritraDb", Android.App.Application.Context.ApplicationInfo.DataDir);
 
         public bool GetAppID(out string szEncryptedAppID, out string szIAGUID)
         {

@@ -107,6 +107,8 @@ namespace StandIn.Device
 		/// <summary>The app's process ends: its Application and the push SDK's Java-side state go with it.</summary>
 		static void EndProcess()
 		{
+			WindowGone();
+			MainLoop.Clear();
 			Application = null;
 			State = AppState.NotRunning;
 			com.jalmetro.manager.JalmeTroManager.Reset();
@@ -163,7 +165,16 @@ namespace StandIn.Device
 				});
 				Activity = null;
 				State = AppState.NotRunning;
+				WindowGone();
 			}
+		}
+
+		/// <summary>The activity's window is gone, and with it its dialogs and popups.</summary>
+		static void WindowGone()
+		{
+			Alerts.DismissAll();
+			var popups = Rg.Plugins.Popup.Services.PopupNavigation.Instance;
+			foreach (var popup in popups.PopupStack) popups.RemovePageAsync(popup, false);
 		}
 	}
 }

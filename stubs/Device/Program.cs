@@ -21,7 +21,7 @@ namespace StandIn.Device
 	public static partial class Commands
 	{
 		static Dictionary<string, (CommandAttribute info, MethodInfo run)> table;
-		static int logShown, startedShown;
+		static int logShown, startedShown, saidShown;
 		static bool running = true;
 
 		public static Dictionary<string, (CommandAttribute info, MethodInfo run)> Table => table ??= typeof(Commands).Assembly.GetTypes()
@@ -47,6 +47,8 @@ namespace StandIn.Device
 		{
 			for (int i = 0; i < args.Length; i++)
 				if (args[i] == "--data" && i + 1 < args.Length) DeviceState.DataFolder = Path.GetFullPath(args[++i]);
+				else if (args[i] == "--sdk" && i + 1 < args.Length) DeviceState.SdkInt = int.Parse(args[++i]);
+				else if (args[i] == "--notifications" && i + 1 < args.Length) DeviceState.NotificationsEnabled = args[++i] != "off";
 			Console.WriteLine($"Device: Android {DeviceState.SdkInt}, data in {DeviceState.DataFolder}. Type 'help' for commands.");
 			string link = args.LastOrDefault(a => a.Contains("://"));
 			Alerts.Answer = null;
@@ -68,6 +70,8 @@ namespace StandIn.Device
 		{
 			var started = DeviceState.StartedActivities;
 			for (; startedShown < started.Count; startedShown++) Console.WriteLine("(the app started another app: " + started[startedShown] + ")");
+			var said = DeviceState.Announcements;
+			for (; saidShown < said.Count; saidShown++) Console.WriteLine("(TalkBack says: " + said[saidShown] + ")");
 		}
 
 		[Command("help", "list the commands")]
@@ -111,6 +115,12 @@ namespace StandIn.Device
 		[Command("network on|off", "turn the device's network on or off")]
 		static void Network(string arg) { Phone.Network(arg != "off"); ShowScreen(); }
 
+		[Command("notifications on|off", "the user allows or blocks the app's notifications in Android's settings")]
+		static void Notifications(string arg) => DeviceState.NotificationsEnabled = arg != "off";
+
+		[Command("fingerprints on|off", "the user enrols a fingerprint in Android's settings, or removes them")]
+		static void Fingerprints(string arg) => DeviceState.FingerprintEnrolled = arg != "off";
+
 		[Command("token <token>", "FCM gives the app a new registration token")]
 		static void Token(string arg) => Phone.Token(arg);
 
@@ -126,6 +136,9 @@ namespace StandIn.Device
 			if (words[0] == "alerts") Alerts.Answer = yes == null ? null : (Func<Xamarin.Forms.Internals.AlertArguments, bool?>)(a => a.Accept != null ? yes : false);
 			else Phone.AnswerPermission = yes == null ? null : (Func<PermissionRequest, bool?>)(r => yes);
 		}
+
+		[Command("talkback on|off", "turn the screen reader on or off (what it speaks is printed)")]
+		static void TalkBack(string arg) => DeviceState.TalkBackOn = arg != "off";
 
 		[Command("wait [seconds]", "let the app's background work run")]
 		static void Wait(string arg) { MainLoop.RunUntil(() => false, arg.Length > 0 ? double.Parse(arg) : 2); Phone.Settle(); ShowScreen(); }

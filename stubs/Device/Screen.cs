@@ -81,13 +81,14 @@ namespace StandIn.Device
 				case Label l when !string.IsNullOrWhiteSpace(l.Text ?? l.FormattedText?.ToString()): return "\"" + (l.Text ?? l.FormattedText.ToString()).Trim() + "\"" + (Tappable(l) != null ? " (tap)" : "");
 				case Entry en: return $"entry {Name(en)}: {en.Text}";
 				case WebView w: return "web: " + (NativeWebView(w)?.Url ?? (w.Source as UrlWebViewSource)?.Url ?? "(blank)");
-				case View v when v.GestureRecognizers.Any() && Name(v) != null && !Elements(v).Any(l => l is Label): return $"[{Name(v)}]";
+				case View v when (v.GestureRecognizers.Any() || Cover(v) != v) && Name(v) != null && !Elements(v).Any(l => l is Label): return $"[{Name(v)}]";
 				case ImageButton ib: return $"[{Name(ib)}]";
 			}
 			return null;
 		}
 
-		static string Name(Element e) => !string.IsNullOrEmpty(e.AutomationId) ? e.AutomationId : string.IsNullOrEmpty(AutomationProperties.GetName(e)) ? null : AutomationProperties.GetName(e);
+		static string Name(Element e) => !string.IsNullOrEmpty(e.AutomationId) ? e.AutomationId : !string.IsNullOrEmpty(AutomationProperties.GetName(e)) ? AutomationProperties.GetName(e)
+			: (e as Image)?.Source is UriImageSource u ? System.IO.Path.GetFileName(u.Uri.AbsolutePath) : null; // an unnamed image: its picture's file
 
 		/// <summary>The visible element on the top layer whose text, AutomationId or accessibility name is the given one
 		/// (exact before partial matches; the first one the filter accepts).</summary>
@@ -100,7 +101,7 @@ namespace StandIn.Device
 			Func<string, bool> near = s => s != null && s.IndexOf(target.Trim(), StringComparison.OrdinalIgnoreCase) >= 0;
 			foreach (var match in new[] { exact, near })
 			{
-				var found = all.FirstOrDefault(e => match((e as Label)?.Text ?? (e as Button)?.Text) || match(e.AutomationId) || match(AutomationProperties.GetName(e)));
+				var found = all.FirstOrDefault(e => match((e as Label)?.Text ?? (e as Button)?.Text) || match(e.AutomationId) || match(AutomationProperties.GetName(e)) || match(Name(e)));
 				if (found != null) return found;
 			}
 			return null;
@@ -136,9 +137,13 @@ namespace StandIn.Device
 			return true;
 		}
 
+		/// <summary>A layout without its own tap whose one tappable child is its tap target (a picture over a tap area).</summary>
+		static Element Cover(Element e) => e is Layout<View> box && !box.GestureRecognizers.Any() && box.Children.Count(c => c.GestureRecognizers.Any()) == 1
+			? box.Children.First(c => c.GestureRecognizers.Any()) : e;
+
 		static (View, TapGestureRecognizer)? Tappable(Element e)
 		{
-			for (Element at = e; at != null && !(at is Page); at = at.Parent)
+			for (Element at = Cover(e); at != null && !(at is Page); at = at.Parent)
 			{
 				if (at is View v && !v.IsEnabled) return null;
 				if (at is View own && !own.InputTransparent && own.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer t) return (own, t);

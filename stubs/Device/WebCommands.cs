@@ -55,6 +55,14 @@ namespace StandIn.Device
 			DeviceState.FingerprintPrompt = (title, reason) => { Console.WriteLine($"(fingerprint prompt '{title}: {reason}' answered {arg})"); return answer; };
 		}
 
+		[Command("cookie [name=value; …]", "the page sets a cookie (a session one without expires or max-age); then the page's cookies")]
+		static void Cookie(string arg)
+		{
+			var page = Shown;
+			if (arg.Length > 0) MainLoop.Run(() => Android.Webkit.CookieManager.Instance.SetCookie(page.Url, arg));
+			Console.WriteLine("  cookies: " + Android.Webkit.CookieManager.Instance.GetCookie(page.Url));
+		}
+
 		[Command("web", "what the web view was asked to load (URL, headers, cookies) and the scripts it ran")]
 		static void Web(string arg)
 		{

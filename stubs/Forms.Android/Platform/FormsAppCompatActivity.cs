@@ -272,6 +272,12 @@ namespace StandIn
 			return true;
 		}
 
+		/// <summary>The activity showing them is gone: its dialogs go with it, unanswered.</summary>
+		public static void DismissAll()
+		{
+			lock (showing) showing.Clear();
+		}
+
 		static void Close(AlertArguments alert, bool accepted)
 		{
 			Log.Info("Alert", "answered " + (accepted ? alert.Accept : alert.Cancel));

@@ -31,6 +31,12 @@ namespace StandIn
 			lock (Instance.queue) { Instance.timers.Add((DateTime.UtcNow + delay, work)); Monitor.PulseAll(Instance.queue); }
 		}
 
+		/// <summary>Drops the work not yet run (the app's process has ended).</summary>
+		public static void Clear()
+		{
+			lock (Instance.queue) { Instance.queue.Clear(); Instance.timers.Clear(); }
+		}
+
 		public override void Post(SendOrPostCallback d, object state) => Post(() => d(state));
 		public override void Send(SendOrPostCallback d, object state) { if (IsMainThread) d(state); else Post(() => d(state)); }
 		public override SynchronizationContext CreateCopy() => this;

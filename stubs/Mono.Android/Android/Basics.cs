@@ -22,6 +22,7 @@ namespace Android.Content
         public virtual Context ApplicationContext => Android.App.Application.Context;
         public virtual string PackageName => PackageManager.ManifestPackage;
         public virtual PackageManager PackageManager => new PackageManager();
+        public virtual ApplicationInfo ApplicationInfo => new ApplicationInfo();
         public virtual Android.Content.Res.AssetManager Assets => new Android.Content.Res.AssetManager();
         public virtual Android.Content.Res.Resources Resources => new Android.Content.Res.Resources();
         public virtual ContentResolver ContentResolver => new ContentResolver();

@@ -8,8 +8,8 @@ namespace Android.Content
 {
 	public abstract partial class BroadcastReceiver : Java.Lang.Object
 	{
-		protected BroadcastReceiver (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public abstract void OnReceive (Context context, Intent intent);
+		protected BroadcastReceiver(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+		public abstract void OnReceive(Context context, Intent intent);
 	}
 }
 
@@ -24,7 +24,7 @@ namespace Android.Views
 	{
 		public partial interface IOnClickListener : IJavaObject
 		{
-			void OnClick (View v);
+			void OnClick(View v);
 		}
 	}
 }
@@ -33,7 +33,7 @@ namespace Android.Widget
 {
 	public partial class Button : Android.Views.View
 	{
-		public Button (Android.Content.Context context) : base (context) { }
+		public Button(Android.Content.Context context) : base(context) { }
 	}
 }
 
@@ -41,12 +41,12 @@ namespace AndroidX.Fragment.App
 {
 	public partial class Fragment : Java.Lang.Object
 	{
-		protected Fragment (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		protected Fragment(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 
 	public partial class FragmentActivity : Android.App.Activity
 	{
-		protected FragmentActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		protected FragmentActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 }
 
@@ -54,7 +54,7 @@ namespace AndroidX.Lifecycle
 {
 	public abstract partial class ViewModel : Java.Lang.Object
 	{
-		protected ViewModel (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		protected ViewModel(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 	}
 }
 

@@ -180,6 +180,12 @@ namespace Android.Content.PM
 	{
 		public string VersionName { get; set; }
 	}
+
+	/// <summary>The app's private data folder (/data/data/PACKAGE on a phone) is the device's data folder.</summary>
+	public partial class ApplicationInfo : Java.Lang.Object
+	{
+		public string DataDir => DeviceState.DataFolder;
+	}
 }
 
 namespace Android.Content.Res

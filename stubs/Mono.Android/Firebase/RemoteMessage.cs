@@ -6,10 +6,10 @@ using Android.Runtime;
 
 namespace Firebase.Messaging
 {
-	[Register ("com/google/firebase/messaging/RemoteMessage")]
+	[Register("com/google/firebase/messaging/RemoteMessage")]
 	public partial class RemoteMessage : Java.Lang.Object
 	{
-		public RemoteMessage (IDictionary<string, string> data) { Data = data ?? new Dictionary<string, string> (); }
+		public RemoteMessage(IDictionary<string, string> data) { Data = data ?? new Dictionary<string, string>(); }
 
 		public IDictionary<string, string> Data { get; }
 	}

@@ -54,7 +54,8 @@ namespace StandIn
 		static IntPtr NewRef(object target, bool global)
 		{
 			if (target == null) return IntPtr.Zero;
-			lock (gate) {
+			lock (gate)
+			{
 				var h = (IntPtr)(next += 4);
 				refs[h] = new Ref { Target = target, Global = global };
 				return h;
@@ -73,14 +74,15 @@ namespace StandIn
 		public static void DeleteRef(IntPtr handle, bool global)
 		{
 			if (handle == IntPtr.Zero) return;
-			lock (gate) {
+			lock (gate)
+			{
 				if (!refs.TryGetValue(handle, out var r)) throw BadRef(handle, "an invalid or deleted");
 				if (r.Global != global) throw BadRef(handle, global ? "DeleteGlobalRef on the local" : "DeleteLocalRef on the global");
 				refs.Remove(handle);
 			}
 		}
 
-		static Exception BadRef(IntPtr h, string what) => new InvalidOperationException($"JNI ERROR (app bug): use of {what} reference 0x{(long)h:x}");
+		static Exception BadRef(IntPtr h, string what) => new InvalidOperationException($"JNI ERROR(app bug): use of {what} reference 0x{(long)h:x}");
 
 		/// <summary>How many references are live (local and global).</summary>
 		public static int LiveReferences { get { lock (gate) return refs.Count; } }
@@ -103,12 +105,17 @@ namespace StandIn
 
 		// Classes
 
-		static IEnumerable<Assembly> ClassPath {
-			get {
-				lock (gate) {
-					if (classPath == null) {
+		static IEnumerable<Assembly> ClassPath
+		{
+			get
+			{
+				lock (gate)
+				{
+					if (classPath == null)
+					{
 						classPath = AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetName().Name.EndsWith(".JavaSide")).ToList();
-						foreach (var file in Directory.GetFiles(AppContext.BaseDirectory, "*.JavaSide.dll")) {
+						foreach (var file in Directory.GetFiles(AppContext.BaseDirectory, "*.JavaSide.dll"))
+						{
 							string name = Path.GetFileNameWithoutExtension(file);
 							if (!classPath.Any(a => a.GetName().Name == name)) classPath.Add(Assembly.Load(name));
 						}
@@ -121,16 +128,20 @@ namespace StandIn
 		/// <summary>The managed type whose [Register] names this Java class or interface (a class before an interface), among the loaded assemblies.</summary>
 		static Type RegisteredType(string name)
 		{
-			lock (gate) {
+			lock (gate)
+			{
 				var assemblies = AppDomain.CurrentDomain.GetAssemblies();
-				if (registered == null || assemblies.Length != scannedAssemblies) {
+				if (registered == null || assemblies.Length != scannedAssemblies)
+				{
 					registered = new Dictionary<string, Type>();
 					scannedAssemblies = assemblies.Length;
-					foreach (var a in assemblies) {
+					foreach (var a in assemblies)
+					{
 						if (a != typeof(Jvm).Assembly && !a.GetReferencedAssemblies().Any(r => r.Name == "Mono.Android")) continue;
 						Type[] types;
 						try { types = a.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
-						foreach (var t in types) {
+						foreach (var t in types)
+						{
 							var r = t.GetCustomAttribute<RegisterAttribute>(false);
 							if (r != null && (!registered.TryGetValue(r.Name, out var had) || had.IsInterface)) registered[r.Name] = t;
 						}
@@ -146,7 +157,8 @@ namespace StandIn
 			lock (gate)
 				if (classes.TryGetValue(name, out var known)) return known;
 			Type java;
-			switch (name) {
+			switch (name)
+			{
 				case "java/lang/Object": java = typeof(object); break;
 				case "java/lang/String": java = typeof(string); break;
 				case "java/util/Map": case "java/util/HashMap": java = typeof(IDictionary); break;
@@ -163,7 +175,8 @@ namespace StandIn
 		/// <summary>The JNI name of a Java object's class.</summary>
 		public static string ClassName(object j)
 		{
-			switch (j) {
+			switch (j)
+			{
 				case string _: return "java/lang/String";
 				case bool _: return "java/lang/Boolean";
 				case int _: return "java/lang/Integer";
@@ -173,7 +186,8 @@ namespace StandIn
 				case IDictionary _: return "java/util/HashMap";
 				case IList _: return "java/util/ArrayList";
 				case IJavaObject _:
-					for (var t = j.GetType(); t != null; t = t.BaseType) {
+					for (var t = j.GetType(); t != null; t = t.BaseType)
+					{
 						var r = t.GetCustomAttribute<RegisterAttribute>(false);
 						if (r != null) return t == j.GetType() || r.DoNotGenerateAcw == false ? r.Name : "acw/" + JavaName(j.GetType());
 					}
@@ -202,14 +216,16 @@ namespace StandIn
 		static IEnumerable<Type> Bases(Type t) { for (; t != null; t = t.BaseType) yield return t; }
 
 		/// <summary>True for a binding class (or a subclass of one): its Java object is made by its own constructor, not as a callable wrapper.</summary>
-		internal static bool IsBinding(Type t) => Bases(t).TakeWhile(b => b != typeof(Java.Lang.Object))
-			.Any(b => b.GetCustomAttribute<RegisterAttribute>(false)?.DoNotGenerateAcw == true);
+		internal static bool IsBinding(Type t) => bindings.GetOrAdd(t, type => Bases(type).TakeWhile(b => b != typeof(Java.Lang.Object))
+			.Any(b => b.GetCustomAttribute<RegisterAttribute>(false)?.DoNotGenerateAcw == true));
+		static readonly System.Collections.Concurrent.ConcurrentDictionary<Type, bool> bindings = new System.Collections.Concurrent.ConcurrentDictionary<Type, bool>();
 
 		/// <summary>The managed type for a new peer of a Java-side object asked for as `wanted`: the most derived registered class.</summary>
 		internal static Type PeerType(object j, Type wanted)
 		{
 			var names = new[] { ClassName(j) }.Concat(Bases(j.GetType().BaseType).TakeWhile(t => t != typeof(object)).Select(JavaName));
-			foreach (var name in names) {
+			foreach (var name in names)
+			{
 				var t = RegisteredType(name);
 				if (t != null && !t.IsAbstract && wanted.IsAssignableFrom(t)) return t;
 			}
@@ -224,7 +240,8 @@ namespace StandIn
 		{
 			var list = new List<string>();
 			int i = 1;
-			while (sig[i] != ')') {
+			while (sig[i] != ')')
+			{
 				int start = i;
 				while (sig[i] == '[') i++;
 				if (sig[i] == 'L') i = sig.IndexOf(';', i);
@@ -245,7 +262,8 @@ namespace StandIn
 
 		static bool Fits(Type t, string d)
 		{
-			switch (d) {
+			switch (d)
+			{
 				case "Z": return t == typeof(bool);
 				case "B": return t == typeof(sbyte);
 				case "C": return t == typeof(char);
@@ -322,9 +340,12 @@ namespace StandIn
 			var ps = m.GetParameters();
 			var a = new object[ps.Length];
 			for (int i = 0; i < a.Length; i++) a[i] = Coerce(args[i], ps[i].ParameterType);
-			try {
+			try
+			{
 				return m is ConstructorInfo c ? c.Invoke(a) : m.Invoke(target, a);
-			} catch (TargetInvocationException e) {
+			}
+			catch (TargetInvocationException e)
+			{
 				ExceptionDispatchInfo.Capture(e.InnerException).Throw();
 				throw;
 			}
@@ -349,10 +370,12 @@ namespace StandIn
 		internal static unsafe object[] ReadArgs(string sig, JniArgumentValue* args)
 		{
 			var ds = ParseSignature(sig, out _);
-			if (args == null && ds.Count > 0) throw new InvalidOperationException($"JNI ERROR (app bug): no arguments for {sig}");
+			if (args == null && ds.Count > 0) throw new InvalidOperationException($"JNI ERROR(app bug): no arguments for {sig}");
 			var r = new object[ds.Count];
-			for (int i = 0; i < r.Length; i++) {
-				switch (ds[i]) {
+			for (int i = 0; i < r.Length; i++)
+			{
+				switch (ds[i])
+				{
 					case "Z": r[i] = args[i].z; break;
 					case "B": r[i] = args[i].b; break;
 					case "C": r[i] = args[i].c; break;
@@ -371,7 +394,8 @@ namespace StandIn
 		{
 			var c = (JavaClass)Deref(jclass);
 			if (c.JavaType != null && !c.JavaType.IsInterface) JavaMethod(c.JavaType, name, sig, false);
-			lock (gate) {
+			lock (gate)
+			{
 				var id = (IntPtr)(next += 4);
 				methodIds[id] = name + "." + sig;
 				return id;

@@ -39,9 +39,6 @@ namespace Android.Webkit
 			}
 		}
 
-		/// <summary>Not Android API: the process ends (the next Instance reads only what Flush kept).</summary>
-		public static void EndProcess() { lock (typeof(CookieManager)) instance = null; }
-
 		public void SetAcceptCookie(bool accept) { this.accept = accept; }
 
 		/// <summary>Takes a Set-Cookie value ("name=value; domain=…; path=…; expires=…; max-age=…") for the URL.</summary>

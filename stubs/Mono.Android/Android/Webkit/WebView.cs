@@ -37,7 +37,6 @@ namespace Android.Webkit
 
 		public void SetWebViewClient(WebViewClient client) { this.client = client; }
 
-		public void LoadUrl(string url) { LoadUrl(url, null); }
 		public void LoadUrl(string url, IDictionary<string, string> additionalHttpHeaders)
 		{
 			backStack.Add(url);
