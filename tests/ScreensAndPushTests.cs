@@ -52,7 +52,7 @@ public class ScreensAndPushTests
 			DeviceState.FingerprintEnrolled = false;
 			Alerts.Answer = null;
 			Screen.Flip("Fingerprint");
-			Assert.True(Screen.Tap("Go to Settings"));
+			Assert.True(Screen.Tap("Go to Settings")); Assert.Equal("False", Local("EnableBiometricAppLevel"));
 			Assert.True(Started(Android.Provider.Settings.ActionSettings));
 			Tap("Privacy Policy"); Assert.Equal(URLS.PRIVACY_POLICIES, Screen.WebUrl);
 			DeviceState.NotificationsEnabled = false;
