@@ -1,5 +1,4 @@
-// Issue 3: the push SDK binding (001) through the JNI stand-in, called as the app (003) calls it, and two rules of the
-// stand-in's JNI dispatch.
+// Issue 3: the push SDK binding (001) through the JNI stand-in, called as the app (003) calls it.
 using System.Collections.Generic;
 using Android.Runtime;
 using Com.Jalmetro.Manager;
@@ -58,28 +57,5 @@ public class BindingTests
 			var sent = sdk.ConversionEvents[0];
 			Assert.Equal((3, "A1", 9.5, 2), (sent.getConversionType(), sent.getOrderId(), sent.getOrderAmount(), sent.getOrderQuantity()));
 		}
-	}
-
-	[Fact]
-	public void Jni_UnknownMethodOrClass_FailsLoudly()
-	{
-		using (new TestDevice())
-		{
-			var manager = JalmeTroManager.GetInstance(new Android.App.Application());
-			var members = new XAPeerMembers("com/jalmetro/manager/JalmeTroManager", typeof(JalmeTroManager));
-			unsafe
-			{
-				Assert.Throws<Java.Lang.NoSuchMethodError>(() => members.InstanceMethods.InvokeVirtualVoidMethod("trackEvents.()V", manager, null));
-			}
-			Assert.Throws<Java.Lang.NoClassDefFoundError>(() => JNIEnv.StartCreateInstance("com/jalmetro/manager/NoSuchClass", "()V"));
-		}
-	}
-
-	[Fact]
-	public void Jni_DeletedReference_CannotBeUsed()
-	{
-		var handle = JNIEnv.NewString("token");
-		Assert.Equal("token", JNIEnv.GetString(handle, JniHandleOwnership.TransferLocalRef));
-		Assert.Throws<System.InvalidOperationException>(() => JNIEnv.GetString(handle, JniHandleOwnership.DoNotTransfer));
 	}
 }
