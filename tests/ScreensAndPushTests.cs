@@ -79,7 +79,7 @@ public class ScreensAndPushTests
 			DeviceState.SdkInt = 32;
 			DeviceState.NotificationsEnabled = false;
 			Phone.Launch();
-			Assert.IsType<PermissionOptInPopup>(Screen.Top);
+			Assert.True(MainLoop.RunUntil(() => Screen.Top is PermissionOptInPopup, 5));
 			Tap("TURN ON NOTIFICATIONS");
 			Assert.True(Started(Android.Provider.Settings.ActionApplicationDetailsSettings));
 			Assert.Equal("MA:Popup: Turn on Notifications", Adobe.Analytics.States.Last().Data["prop19"]);
