@@ -39,13 +39,7 @@ namespace StandIn.Device
 			}
 			Activity = new MainActivity { Intent = intent };
 			State = AppState.Resumed;
-			MainLoop.Run(() =>
-			{
-				Activity.PerformCreate(null);
-				Activity.PerformStart();
-				Activity.PerformPostCreate(null);
-				Activity.PerformResume();
-			});
+			Drive(() => Activity.PerformCreate(null), Activity.PerformStart, () => Activity.PerformPostCreate(null), Activity.PerformResume);
 			Settle();
 		}
 
@@ -53,7 +47,7 @@ namespace StandIn.Device
 		public static void Home()
 		{
 			if (State != AppState.Resumed) return;
-			MainLoop.Run(() => { Activity.PerformPause(); Activity.PerformStop(); });
+			Drive(Activity.PerformPause, Activity.PerformStop);
 			State = AppState.Stopped;
 			Settle();
 		}
@@ -62,7 +56,7 @@ namespace StandIn.Device
 		public static void BringToFront()
 		{
 			if (State != AppState.Stopped) return;
-			MainLoop.Run(() => { Activity.PerformStart(); Activity.PerformResume(); });
+			Drive(Activity.PerformStart, Activity.PerformResume);
 			State = AppState.Resumed;
 			Settle();
 		}
@@ -82,9 +76,9 @@ namespace StandIn.Device
 			if (Activity == null) { Launch(link); return; }
 			var intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(link));
 			if (State == AppState.Resumed)
-				MainLoop.Run(() => { Activity.PerformPause(); Activity.PerformNewIntent(intent); Activity.PerformResume(); });
+				Drive(Activity.PerformPause, () => Activity.PerformNewIntent(intent), Activity.PerformResume);
 			else
-				MainLoop.Run(() => { Activity.PerformNewIntent(intent); Activity.PerformStart(); Activity.PerformResume(); });
+				Drive(() => Activity.PerformNewIntent(intent), Activity.PerformStart, Activity.PerformResume);
 			State = AppState.Resumed;
 			Settle();
 		}
@@ -94,15 +88,25 @@ namespace StandIn.Device
 		{
 			if (Activity != null)
 			{
-				MainLoop.Run(() =>
-				{
-					if (State == AppState.Resumed) { Activity.PerformPause(); Activity.PerformStop(); }
-					Activity.PerformDestroy();
-				});
+				Destroy();
 			}
 			Activity = null;
 			EndProcess();
 		}
+
+		/// <summary>Pauses and stops a resumed activity, then destroys it.</summary>
+		static void Destroy()
+		{
+			var activity = Activity;
+			Drive(State == AppState.Resumed ? new Action[] { activity.PerformPause, activity.PerformStop, activity.PerformDestroy } : new Action[] { activity.PerformDestroy });
+		}
+
+		/// <summary>Lifecycle calls in a row on the main thread, as Android makes them; none once the app has killed its process.</summary>
+		static void Drive(params Action[] calls) => MainLoop.Run(() =>
+		{
+			foreach (var call in calls)
+				if (DeviceState.KilledProcesses.Count == killsSeen) call();
+		});
 
 		/// <summary>The app's process ends: its Application and the push SDK's Java-side state go with it.</summary>
 		static void EndProcess()
@@ -158,11 +162,7 @@ namespace StandIn.Device
 			}
 			if (Activity != null && Activity.IsFinishing)
 			{
-				MainLoop.Run(() =>
-				{
-					if (State == AppState.Resumed) { Activity.PerformPause(); Activity.PerformStop(); }
-					Activity.PerformDestroy();
-				});
+				Destroy();
 				Activity = null;
 				State = AppState.NotRunning;
 				WindowGone();

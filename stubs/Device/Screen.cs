@@ -38,12 +38,16 @@ namespace StandIn.Device
 		/// <summary>The visible elements of a page, in tree order.</summary>
 		public static IEnumerable<Element> Elements(Element root)
 		{
-			if (root is VisualElement v && !v.IsVisible) yield break;
+			if (root is VisualElement v && !v.IsVisible || Collapsed(root)) yield break;
 			yield return root;
 			IEnumerable<Element> children = root is Page page && !(root is ContentPage) ? new Element[0] : ((IElementController)root).LogicalChildren;
 			foreach (var child in children.ToList())
 				foreach (var e in Elements(child)) yield return e;
 		}
+
+		/// <summary>A view whose grid rows all have an absolute height of 0 takes no room: it is not on screen.</summary>
+		static bool Collapsed(Element e) => e.Parent is Grid grid && e is View v && Enumerable.Range(Grid.GetRow(v), Math.Max(1, Grid.GetRowSpan(v)))
+			.All(r => r < grid.RowDefinitions.Count && grid.RowDefinitions[r].Height.IsAbsolute && grid.RowDefinitions[r].Height.Value == 0);
 
 		/// <summary>The URL the web view of the top page shows (null without one).</summary>
 		public static string WebUrl => Layers.SelectMany(Elements).Select(NativeWebView).LastOrDefault(w => w != null)?.Url;
@@ -83,8 +87,15 @@ namespace StandIn.Device
 				case WebView w: return "web: " + (NativeWebView(w)?.Url ?? (w.Source as UrlWebViewSource)?.Url ?? "(blank)");
 				case View v when (v.GestureRecognizers.Any() || Cover(v) != v) && Name(v) != null && !Elements(v).Any(l => l is Label): return $"[{Name(v)}]";
 				case ImageButton ib: return $"[{Name(ib)}]";
+				case BoxView box when Painted(box) is Color c: return "---- " + c.ToHex() + " ----"; // a coloured bar
 			}
 			return null;
+		}
+
+		static Color? Painted(BoxView box)
+		{
+			var c = box.Color != Color.Default ? box.Color : box.BackgroundColor;
+			return c == Color.Default || c.A == 0 ? (Color?)null : c;
 		}
 
 		static string Name(Element e) => !string.IsNullOrEmpty(e.AutomationId) ? e.AutomationId : !string.IsNullOrEmpty(AutomationProperties.GetName(e)) ? AutomationProperties.GetName(e)
