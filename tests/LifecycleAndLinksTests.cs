@@ -77,9 +77,12 @@ public class LifecycleAndLinksTests
 		{
 			Phone.Launch();
 			DeviceState.TalkBackOn = true;
+			var web = WebNavigationManager.Instance;
+			var handlers = (ScreensAndPushTests.Handlers(web, "ConnectivityChanged"), ScreensAndPushTests.Handlers(web, "NavigationObserved"));
 
 			Phone.Network(false);
 			Assert.IsType<NoConnectivityView>(Screen.Top);
+			Assert.Null(Screen.Find("Heading"));
 			Assert.True(Screen.Tap("TRY AGAIN"));
 			Assert.Equal("Retry failed. No Connection", DeviceState.Announcements.Single());
 
@@ -87,6 +90,7 @@ public class LifecycleAndLinksTests
 			Phone.Settle();
 			Assert.IsType<MainPageView>(Screen.Top);
 			Assert.Equal("reload", WebCommands.Page.Loads.Last().How);
+			Assert.Equal(handlers, (ScreensAndPushTests.Handlers(web, "ConnectivityChanged"), ScreensAndPushTests.Handlers(web, "NavigationObserved")));
 		}
 	}
 

@@ -2,6 +2,7 @@
 // push messages, and analytics and logging reaching the Adobe, AppCenter and push SDK stand-ins.
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using com.jalmetro.manager;
 using Selritra.CD.APP.SOLVETO;
@@ -18,6 +19,9 @@ public class ScreensAndPushTests
 	static void Tap(string text) { Thread.Sleep(600); Assert.True(Screen.Tap(text), text); }
 	static string Local(string name) => DependencyService.Get<ILocalSettings>().ReadItem(name);
 	static bool Started(string action) => DeviceState.StartedActivities.Any(i => i.Action == action);
+	/// <summary>How many handlers an app singleton's event holds: a closed page's view model holds none.</summary>
+	internal static int Handlers(object source, string name) =>
+		((System.Delegate)source.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(source))?.GetInvocationList().Length ?? 0;
 
 	[Fact]
 	public void Footer_NavigatesWebView_AndSettingsPageFooterClosesIt()
@@ -42,6 +46,7 @@ public class ScreensAndPushTests
 		{
 			Phone.Launch();
 			WebCommands.Bridge("hybridAppData", "{\"cid\":5}");
+			var handlers = (Handlers(NavigationManager.Instance, "AppResumed"), Handlers(WebNavigationManager.Instance, "ConnectivityChanged"));
 			Tap("Settings");
 			Assert.Contains("\"Service and Delivery\"", Screen.Text());
 			Screen.Flip("Service and Delivery"); Screen.Flip("Promotions");
@@ -61,6 +66,7 @@ public class ScreensAndPushTests
 			Tap("Terms and Conditions"); Assert.Equal(URLS.TERMS_AND_CONDITIONS, Screen.WebUrl);
 			Tap("Settings"); Tap("Back Link"); Assert.IsType<MainPageView>(Screen.Top);
 			Tap("Settings"); Thread.Sleep(600); Phone.Back(); Assert.IsType<MainPageView>(Screen.Top);
+			Assert.Equal(handlers, (Handlers(NavigationManager.Instance, "AppResumed"), Handlers(WebNavigationManager.Instance, "ConnectivityChanged")));
 		}
 	}
 
@@ -124,6 +130,8 @@ public class ScreensAndPushTests
 			Assert.Contains("CMD_PRM_SETTINGS", Microsoft.AppCenter.Analytics.Analytics.TrackedEvents.Last().Value["Message"]);
 			Tap("Home"); WebCommands.Bridge("hybridAppData", "{");
 			Assert.Contains(errors, e => e.Value["Message"].Contains("ManageHybridAppData"));
+			DependencyService.Get<IAnalytics>().TrackState("MA:Cart", new Dictionary<string, object> { ["eVar1"] = null, ["prop15"] = "MA:Cart" });
+			Assert.Equal(new[] { null, "MA:Cart" }, new[] { Adobe.Analytics.States.Last().Data["eVar1"], Adobe.Analytics.States.Last().Data["prop15"] });
 			Phone.Home();
 			Assert.False(Adobe.Config.CollectingLifecycle);
 		}

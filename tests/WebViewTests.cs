@@ -149,6 +149,11 @@ public class WebViewTests
 			WebCommands.Bridge("hybridAppData", "{\"cid\":6160}");
 			Assert.Equal(iScripts, page.Scripts.Count);
 			Assert.Contains(Alerts.Showing, a => a.Title == "No Network");
+
+			// Back online, the same customer's settings go out after all.
+			Phone.Network(true);
+			WebCommands.Bridge("hybridAppData", "{\"cid\":6160}");
+			Assert.Equal(iScripts + 2, page.Scripts.Count);
 		}
 	}
 }

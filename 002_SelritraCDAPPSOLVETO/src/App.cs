@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 
 using Xamarin.Forms;
@@ -59,8 +60,12 @@ namespace Selritra.CD.APP.SOLVETO
                 IViewModel vmMain = new MainPageViewModel();
                 BaseView vMain = new MainPageView(vmMain);
                 MainPage = new NavigationPage(vMain);
+                // A closed modal page releases its view model's subscriptions.
+                ModalPopped += (oSender, oArgs) => (oArgs.Modal as BaseView)?.Dispose();
             } catch (Exception oException) {
                 m_oLogging?.LogError(oException.Message, ".ctor");
+                // Without its main page the app cannot run, so the failure is not hidden.
+                throw;
             }
 
         }
@@ -380,6 +385,9 @@ namespace Selritra.CD.APP.SOLVETO
 
                     if (oFetched.UpgradeRequired) {
                         Device.BeginInvokeOnMainThread(() => {
+                            // A resume while the upgrade screen shows adds no second one.
+                            if (oNavigation.ModalStack.Any(vModal => vModal is UpgradeRequiredView))
+                                return;
                             m_oLogging.LogWarning("UPGRADE IS REQUIRED - SHOWING UPGRADE SCREEN");
 
                             IViewModel vmUpgrade = new UpgradeRequiredViewModel();
@@ -388,7 +396,7 @@ namespace Selritra.CD.APP.SOLVETO
                         });
                     }
                 } else {
-                    m_oLogging.LogError("Exception occurred asynchronously: " + oFetchTask.Exception.GetBaseException().Message);
+                    m_oLogging.LogError("Exception occurred asynchronously: " + oFetchTask.Exception?.GetBaseException().Message);
                 }
             });
 
@@ -423,8 +431,8 @@ namespace Selritra.CD.APP.SOLVETO
         }
 
         protected override async void OnAppLinkRequestReceived(Uri uri) {
-            uri = new Uri(WebUtility.UrlDecode(uri.OriginalString));
             try {
+                uri = new Uri(WebUtility.UrlDecode(uri.OriginalString));
                 m_oLogging.LogInfo($"OnAppLinkRequestReceived: {uri}");
 
 

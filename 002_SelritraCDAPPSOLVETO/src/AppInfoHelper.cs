@@ -206,7 +206,7 @@ namespace Selritra.CD.APP.SOLVETO
             AppConfigInfoFetched oRet=new AppConfigInfoFetched();
             try
             {
-                HttpClient client = new HttpClient();
+                using HttpClient client = new HttpClient();
                 string szAppConfigJSON=await client.GetStringAsync((Environment.GetEnvironmentVariable("SOLVETO_CONFIG_URL") ?? "https://cdn.config.example/app/config/")+(AppInfoHelper.IsSQABuild ? "appconfig_qa.JSON" : "AppConfig.JSON"));
                 MobileJSONConfig oCollConfigData=JsonConvert.DeserializeObject<MobileJSONConfig>(szAppConfigJSON);
                 Constants.eClientTypeCode eClientTypeCode=DependencyService.Get<IDeviceInfo>().ClientTypeCode;
@@ -307,7 +307,7 @@ namespace Selritra.CD.APP.SOLVETO
             private set
             {
                 if ((string.Empty != value) &&
-                    (null       == LegacyClearTextAppID))
+                    ((null      == LegacyClearTextAppID) || (null == value)))
                 {
                     m_szLegacyEncryptedAppID=value;
                     m_oLogging.LogInfo(string.Format("Encrypted Legacy App ID: "+value));

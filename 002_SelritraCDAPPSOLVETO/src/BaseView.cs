@@ -57,9 +57,10 @@ namespace Selritra.CD.APP.SOLVETO
 
         public void Dispose()
         {
-            // The view model may outlive this page, so its Navigation reference is cleared before
-            // it is released.
+            // The view model may outlive this page, so its Navigation reference is cleared and its
+            // subscriptions are dropped before it is released.
             ViewModel.Navigation = null;
+            (ViewModel as IDisposable)?.Dispose();
             ViewModel = null;
         }
 

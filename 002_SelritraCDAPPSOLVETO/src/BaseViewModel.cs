@@ -9,7 +9,7 @@ namespace Selritra.CD.APP.SOLVETO
     /// Base for every view model here. Each instance subscribes to connectivity changes on
     /// construction, and its Navigation must be set by the view before any navigation call.
     /// </summary>
-    public abstract class BaseViewModel : IViewModel
+    public abstract class BaseViewModel : IViewModel, IDisposable
     {
         private INavigation m_oNavigation         = null;
         /// <summary>
@@ -23,8 +23,8 @@ namespace Selritra.CD.APP.SOLVETO
         {
             m_oLogging = DependencyService.Get<ILogging>();
 
-            // The subscription is only removed in the finalizer. The manager's handler list holds
-            // the instance, so the finalizer cannot run while the subscription is live.
+            // The manager's handler list holds the instance, so the finalizer cannot run while the
+            // subscription is live; Dispose removes it when the page is closed.
             using (new LoggedSection(m_oLogging))
             {
                 WebNavigationManager.Instance.ConnectivityChanged += ConnChangeObserved;
@@ -146,11 +146,12 @@ namespace Selritra.CD.APP.SOLVETO
         public virtual void OnDisappearing() { }
 
         /// <summary>
-        /// Only drops the Navigation reference. The connectivity and navigation subscriptions stay
-        /// in place.
+        /// Drops the Navigation reference and the connectivity subscription; derived view models
+        /// drop their own subscriptions too.
         /// </summary>
-        public void Dispose()
+        public virtual void Dispose()
         {
+            WebNavigationManager.Instance.ConnectivityChanged -= ConnChangeObserved;
             if(m_oNavigation != null)
                 m_oNavigation = null;
         }

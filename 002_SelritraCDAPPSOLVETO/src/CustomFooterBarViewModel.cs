@@ -130,6 +130,12 @@ namespace Selritra.CD.APP.SOLVETO
             WebNavigationManager.Instance.NavigationObserved -= NavObserved;
         }
 
+        public override void Dispose()
+        {
+            WebNavigationManager.Instance.NavigationObserved -= NavObserved;
+            base.Dispose();
+        }
+
         private void NavObserved(NavigationObservedArgs eNavArgs)
         {
             UpdateNavButtons(eNavArgs);

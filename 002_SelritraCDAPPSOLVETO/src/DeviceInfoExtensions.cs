@@ -7,10 +7,10 @@ namespace Selritra.CD.APP.SOLVETO
 	{
 		public static class SupportFeature
 		{
-			// IsSupported wants a level above these: Touch ID came with iOS 8, the fingerprint API
+			// IsSupported wants at least these levels: Touch ID came with iOS 8, the fingerprint API
 			// with Android 6.0 (API 23).
-			public const int biometric_ios = 7;
-			public const int biometric_android = 22;
+			public const int biometric_ios = 8;
+			public const int biometric_android = 23;
 		}
 	}
 

@@ -18,7 +18,7 @@ namespace Selritra.CD.APP.SOLVETO
         string m_szFilePath;
         DateTime m_dtStart;
         Guid m_oGuid;
-        const string TIME_FORMAT = "hh:mm:ss.fff";
+        const string TIME_FORMAT = "HH:mm:ss.fff";
 
         List<MileStone> m_oMileStones;
 

@@ -58,9 +58,8 @@ namespace Selritra.CD.APP.SOLVETO
             }
             else
             {
-                // Android has no heading trait here, so the title's accessible name is set to
-                // "Heading".
-                AutomationProperties.SetName(Label_ScreenTitle, "Heading");
+                // Android has no heading trait here, so the title's accessible name is its text.
+                AutomationProperties.SetName(Label_ScreenTitle, AppResources.NoConnectivityView_ScreenTitle);
             }
         }
 

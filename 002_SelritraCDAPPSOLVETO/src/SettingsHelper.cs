@@ -361,9 +361,10 @@ namespace Selritra.CD.APP.SOLVETO
                 // If the user has manually disallowed push permissions, don't mess with it.
                 if (!SettingsHelper.HasPushPermissionsOverriddenByUser)
                 {
-                    if ( SettingsHelper.ReadItem(SettingsHelper.Item.PushServiceDelivery).Value)
+                    // A setting that was never stored counts as off.
+                    if ( SettingsHelper.ReadItem(SettingsHelper.Item.PushServiceDelivery) == true)
                         // if they have service on, unless promo is off then enable notifications
-                    return !SettingsHelper.ReadItem(SettingsHelper.Item.PushPromotion).Value;
+                    return SettingsHelper.ReadItem(SettingsHelper.Item.PushPromotion) != true;
                     else  // they have service off
                     return true;
                 }

@@ -65,12 +65,12 @@ namespace Selritra.CD.APP.SOLVETO
                 {
                     AutomationProperties.SetName(Label_ScreenTitle, AppResources.Settings_ScreenTitle_Settings);
                     // Marks the title as a heading for iOS assistive technology. Android only gets
-                    // a fixed name.
+                    // the name.
                     DependencyService.Get<ILocalSettings>().SetAccessibilityHeading(Label_ScreenTitle);
                 }
                 else
                 {
-                    AutomationProperties.SetName(Label_ScreenTitle, "Heading");
+                    AutomationProperties.SetName(Label_ScreenTitle, AppResources.Settings_ScreenTitle_Settings);
                 }
 
                 Label_NoSettingsForDevice.Text = AppResources.Settings_Notifications_NoSettingsForDevice;

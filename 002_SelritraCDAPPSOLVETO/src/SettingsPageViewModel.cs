@@ -39,8 +39,8 @@ namespace Selritra.CD.APP.SOLVETO
         /// </summary>
         public SettingsPageViewModel() : base("CMD_PRM_SETTINGS")
         {
-            // The handler is removed only in the finalizer, and the static event keeps this
-            // instance reachable, so that removal may never run.
+            // The handler is removed in Dispose when the page is closed; the event keeps this
+            // instance reachable until then.
             NavigationManager.Instance.AppResumed += AppResumed;
             m_oDeviceInfo = DependencyService.Get<IDeviceInfo>();
             m_oServiceCalls = DependencyService.Get<IServiceCalls>();
@@ -60,6 +60,12 @@ namespace Selritra.CD.APP.SOLVETO
         {
             NavigationManager.Instance.AppResumed -= AppResumed;
             m_oDeviceInfo = null;
+        }
+
+        public override void Dispose()
+        {
+            NavigationManager.Instance.AppResumed -= AppResumed;
+            base.Dispose();
         }
 
 
@@ -235,6 +241,7 @@ namespace Selritra.CD.APP.SOLVETO
             NotifyPropertyChanged("AppNotificationsAreDisabled");
             NotifyPropertyChanged("PreferencePushServiceDeivery");
             NotifyPropertyChanged("PreferencePushPromotion");
+            NotifyPropertyChanged("NotificationViewsOpacity");
         }
 
         /// <summary>

@@ -40,8 +40,8 @@ namespace Selritra.CD.APP.SOLVETO
             }
             else
             {
-                // On Android the title's accessible name becomes "Heading" instead of its text.
-                AutomationProperties.SetName(Label_ScreenTitle, "Heading");
+                // On Android the title's accessible name is its text.
+                AutomationProperties.SetName(Label_ScreenTitle, Label_ScreenTitle.Text);
             } // end if-else
         } // end constructor
 

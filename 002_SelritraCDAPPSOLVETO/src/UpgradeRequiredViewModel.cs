@@ -35,7 +35,7 @@ namespace Selritra.CD.APP.SOLVETO
                     // navigation during the handoff.
                     using (new NavigationBusyScope())
                     {
-                        DependencyService.Get<IDeviceInfo>().GoToAppStore();
+                        m_oDeviceInfo.GoToAppStore();
                     }
                 });
             }
@@ -46,7 +46,7 @@ namespace Selritra.CD.APP.SOLVETO
             get
             {
                 // Platforms other than iOS and Android get empty text and no image.
-                switch (DependencyService.Get<IDeviceInfo>().ClientTypeCode)
+                switch (m_oDeviceInfo.ClientTypeCode)
                 {
                     case Constants.eClientTypeCode.IOS:
                         return AppResources.UpgradeRequired_IOS_Instruction;
@@ -62,7 +62,7 @@ namespace Selritra.CD.APP.SOLVETO
         {
             get
             {
-                switch (DependencyService.Get<IDeviceInfo>().ClientTypeCode)
+                switch (m_oDeviceInfo.ClientTypeCode)
                 {
                     case Constants.eClientTypeCode.IOS:
                         // A string is implicitly converted to an ImageSource, so these addresses

@@ -287,9 +287,10 @@ namespace Selritra.CD.APP.SOLVETO
                             // notifications or the setting was never stored.
                             bool bPromotionsPush = SettingsHelper.ReadItem(SettingsHelper.Item.PushPromotion).HasValue && bCanReceiveNotifications ? SettingsHelper.ReadItem(SettingsHelper.Item.PushPromotion).Value : false;
                             bool bServiceDeliveryPush = SettingsHelper.ReadItem(SettingsHelper.Item.PushServiceDelivery).HasValue && bCanReceiveNotifications ? SettingsHelper.ReadItem(SettingsHelper.Item.PushServiceDelivery).Value : false;
-                            // The key is marked before the server call, so a call that throws
-                            // NoConnectivityException is not retried for this customer and device.
-                            SettingsHelper.SaveApplicationValue(szLogKey, "2");
+                            // The key is marked only while connected, when the call below sends;
+                            // offline it only alerts, so a later assignment tries again.
+                            if (DependencyService.Get<IConnectivity>().CheckNow() == eConnectivityState.Connected)
+                                SettingsHelper.SaveApplicationValue(szLogKey, "2");
                             IServiceCalls _serviceCall = DependencyService.Get<IServiceCalls>();
                             _serviceCall.SetPustNotificationPreferences(szRespDeviceId, bPromotionsPush, bServiceDeliveryPush, "RSP");
                         }

@@ -39,8 +39,8 @@ namespace Selritra.CD.APP.SOLVETO.Droid
 
             foreach (string sKey in oDct.Keys)
             {
-                // Each value is stored as its string form; a null value throws here.
-                oResults.Add(sKey, oDct[sKey].ToString());
+                // Each value is stored as its string form; a null value is sent as null.
+                oResults.Add(sKey, oDct[sKey]?.ToString());
             }
 
             return oResults;

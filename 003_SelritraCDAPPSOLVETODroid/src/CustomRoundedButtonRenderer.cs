@@ -33,7 +33,9 @@ namespace Selritra.CD.APP.SOLVETO.Droid
                     _normal.SetCornerRadius(r);
 
                     _pressed = new GradientDrawable();
-                    var color = this.Context.ObtainStyledAttributes(new int[] { Android.Resource.Attribute.ColorControlHighlight }).GetColor(0, Android.Graphics.Color.Gray);
+                    var attributes = this.Context.ObtainStyledAttributes(new int[] { Android.Resource.Attribute.ColorControlHighlight });
+                    var color = attributes.GetColor(0, Android.Graphics.Color.Gray);
+                    attributes.Recycle();
                     _pressed.SetColor(color);
                     _pressed.SetCornerRadius(r);
 

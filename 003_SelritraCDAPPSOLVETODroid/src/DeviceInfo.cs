@@ -186,9 +186,8 @@ namespace Selritra.CD.APP.SOLVETO.Droid
         public bool IsSupported(int buildVersionCode)
         {
             int version = (int)Android.OS.Build.VERSION.SdkInt;
-            // Returns true only when the device SDK is strictly greater than the given level;
-            // equal counts as unsupported.
-            if (version <= buildVersionCode)
+            // Returns true when the device SDK is at or above the given level.
+            if (version < buildVersionCode)
                 return false;
             return true;
         }

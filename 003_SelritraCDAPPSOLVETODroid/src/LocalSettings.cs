@@ -29,8 +29,8 @@ namespace Selritra.CD.APP.SOLVETO.Droid
                 foreach (XmlNode node in nodeList)
                 {
                     // Deployed values overwrite stored settings with the same name on every merge.
-                    // InnerXml keeps any markup and entities as they appear in the file.
-                    WriteItem(node.Attributes["name"].Value, node.InnerXml);
+                    // InnerText gives the value with its entities decoded.
+                    WriteItem(node.Attributes["name"].Value, node.InnerText);
                 }
             }
             catch (System.Exception ex)

@@ -132,7 +132,10 @@ namespace Selritra.CD.APP.SOLVETO.Droid
                 piConv.Properties = new Dictionary<string, string>();
             }
             catch (Exception)
-            { }
+            {
+                // No half-filled event is sent: the SDK reports the null event to the listener.
+                return null;
+            }
 
             return piConv;
         }

@@ -205,6 +205,7 @@ namespace Android.Content.Res
 	public partial class TypedArray : Java.Lang.Object
 	{
 		public int GetColor(int index, int defValue) => defValue;
+		public void Recycle() { }
 	}
 }
 
