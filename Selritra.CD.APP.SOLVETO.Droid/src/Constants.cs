@@ -12,11 +12,10 @@ namespace Selritra.CD.APP.SOLVETO.Droid
         internal const string DeepLinkDomain = "emails.zenbemex.example";
 
         /// <summary>
-        /// Raw resource id, chosen below for SDK levels under 20; it is fixed at build time and
-        /// must match the generated resource table.
+        /// Resource id, chosen below for SDK levels under 20.
         /// </summary>
-        internal const int IconNotif = 2131230875;
-        public const int Icon_Notif_Red = 2131230876;
+        internal const int IconNotif = Resource.Drawable.icon_notif;
+        public const int Icon_Notif_Red = Resource.Drawable.icon_notif_red;
         /// <summary>
         /// ARGB 0xFFFF0000 as a signed int, which is why it is negative.
         /// </summary>
