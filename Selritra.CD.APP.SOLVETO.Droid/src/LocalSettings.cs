@@ -100,7 +100,7 @@ namespace Selritra.CD.APP.SOLVETO.Droid
                     speakText += " Button";
                 else if (AccessibilityTraits == AccessibilityTraits.Link)
                     speakText += " Link";
-                e.Text.Add((Java.Lang.ICharSequence)new Java.Lang.String(speakText));
+                e.Text.Add(new Java.Lang.String(speakText));
                 _accessibilityManager.SendAccessibilityEvent(e);
             }
         }
