@@ -32,7 +32,7 @@ namespace Selritra.CD.APP.SOLVETO.Droid
                 // handler.
                 if (JalmeTroManager.GetInstance(this.ApplicationContext).IsSolrirelPush(remoteMessage))
                 {
-                    szResults += "Handled by Solrirel. Dictionary Count - " + remoteMessage.Data.Count<KeyValuePair<string, string>>().ToString();
+                    szResults += "Handled by Solrirel. Dictionary Count - " + remoteMessage.Data.Count().ToString();
                     JalmeTroManager.GetInstance(this.ApplicationContext).HandleMessage(remoteMessage);
                     return;
                 }
