@@ -116,7 +116,7 @@ namespace Selritra.CD.APP.SOLVETO.Droid
 				SettingsHelper.SaveApplicationValue("ClearCookies", "true");
 			}
 
-			var decRegisteredCustomerNumber = SettingsHelper.ReadItem(SettingsHelper.Item.CustomerNumber, iDefault: 0);
+			var iRegisteredCustomerNumber = SettingsHelper.ReadItem(SettingsHelper.Item.CustomerNumber, iDefault: 0);
 			// API 33 added the runtime POST_NOTIFICATIONS permission; the opt-in popup is then
 			// shown from OnRequestPermissionsResult once it is granted, on older versions right
 			// away.
@@ -126,7 +126,7 @@ namespace Selritra.CD.APP.SOLVETO.Droid
 			}
 			else
 			{
-				DependencyService.Get<IDeviceInfo>().CheckInitialPushPermissionSettingsAndShowOptinPopUp(decRegisteredCustomerNumber.Value);
+				DependencyService.Get<IDeviceInfo>().CheckInitialPushPermissionSettingsAndShowOptinPopUp(iRegisteredCustomerNumber.Value);
 			}
 
 			Console.WriteLine("########MA - OnCreate#########");
@@ -151,8 +151,8 @@ namespace Selritra.CD.APP.SOLVETO.Droid
 				// An empty result array means the request was cancelled; a denial shows no popup.
 				if (grantResults.Length > 0 && grantResults[0] == Permission.Granted)
 				{
-					var decRegisteredCustomerNumber = SettingsHelper.ReadItem(SettingsHelper.Item.CustomerNumber, iDefault: 0);
-					DependencyService.Get<IDeviceInfo>().CheckInitialPushPermissionSettingsAndShowOptinPopUp(decRegisteredCustomerNumber.Value);
+					var iRegisteredCustomerNumber = SettingsHelper.ReadItem(SettingsHelper.Item.CustomerNumber, iDefault: 0);
+					DependencyService.Get<IDeviceInfo>().CheckInitialPushPermissionSettingsAndShowOptinPopUp(iRegisteredCustomerNumber.Value);
 				}
 			}
 
