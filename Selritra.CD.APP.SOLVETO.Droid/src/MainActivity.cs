@@ -116,7 +116,7 @@ namespace Selritra.CD.APP.SOLVETO.Droid
 				SettingsHelper.SaveApplicationValue("ClearCookies", "true");
 			}
 
-			var iRegisteredCustomerNumber = SettingsHelper.ReadItem(SettingsHelper.Item.CustomerNumber, iDefault: 0);
+			var iRegisteredCustomerNumber = SettingsHelper.ReadItem(SettingsHelper.Item.CustomerNumber, iDefault: Selritra.CD.APP.SOLVETO.Constants.DEFAULT_CUSTOMER_NUMBER);
 			// API 33 added the runtime POST_NOTIFICATIONS permission; the opt-in popup is then
 			// shown from OnRequestPermissionsResult once it is granted, on older versions right
 			// away.
@@ -151,7 +151,7 @@ namespace Selritra.CD.APP.SOLVETO.Droid
 				// An empty result array means the request was cancelled; a denial shows no popup.
 				if (grantResults.Length > 0 && grantResults[0] == Permission.Granted)
 				{
-					var iRegisteredCustomerNumber = SettingsHelper.ReadItem(SettingsHelper.Item.CustomerNumber, iDefault: 0);
+					var iRegisteredCustomerNumber = SettingsHelper.ReadItem(SettingsHelper.Item.CustomerNumber, iDefault: Selritra.CD.APP.SOLVETO.Constants.DEFAULT_CUSTOMER_NUMBER);
 					DependencyService.Get<IDeviceInfo>().CheckInitialPushPermissionSettingsAndShowOptinPopUp(iRegisteredCustomerNumber.Value);
 				}
 			}
