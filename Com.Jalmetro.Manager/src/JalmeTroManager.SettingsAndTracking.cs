@@ -21,7 +21,7 @@ namespace Com.Jalmetro.Manager {
 		}
 
 		/// <summary>
-		/// Java calls this when a managed subclass overrides SetNotificationsStacked's siblings.
+		/// Java calls this when a managed subclass overrides SetPreference (string, bool).
 		/// The delegate is cached in a static field because Java keeps only a native function
 		/// pointer to it. The field reference stops the delegate from being collected while that
 		/// pointer is still in use.
