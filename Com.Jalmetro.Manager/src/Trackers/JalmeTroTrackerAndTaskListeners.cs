@@ -103,10 +103,10 @@ namespace Com.Jalmetro.Manager.Trackers
                 // The name and JNI signature must match the Java method exactly, or the lookup
                 // fails at run time.
                 const string __id = "getInterestList.()Ljava/util/List;";
-            		JniObjectReference __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-            		// With TransferLocalRef, the returned list wrapper takes ownership of the
-            		// call's local reference and releases it.
-            		return global::Android.Runtime.JavaList<string>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                JniObjectReference __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
+                // With TransferLocalRef, the returned list wrapper takes ownership of the
+                // call's local reference and releases it.
+                return global::Android.Runtime.JavaList<string>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
         }
 
@@ -128,8 +128,8 @@ namespace Com.Jalmetro.Manager.Trackers
             [global::Android.Runtime.Register ("getValueList", "()Ljava/util/List;", "GetGetValueListHandler")]
             get {
                 const string __id = "getValueList.()Ljava/util/List;";
-            		JniObjectReference __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-            		return global::Android.Runtime.JavaList<string>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                JniObjectReference __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
+                return global::Android.Runtime.JavaList<string>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
         }
 
@@ -429,11 +429,11 @@ namespace Com.Jalmetro.Manager.Tasks
     [global::Android.Runtime.Register ("mono/com/jalmetro/manager/tasks/JalmeTroEngagementListenerImplementor")]
     internal sealed class IJalmeTroEngagementListenerImplementor : global::Java.Lang.Object, IJalmeTroEngagementListener {
     
-    /// <summary>
-    /// Passed as the sender to every handler, so subscribers see the object that owns the listener
-    /// rather than this implementor.
-    /// </summary>
-    object sender;
+        /// <summary>
+        /// Passed as the sender to every handler, so subscribers see the object that owns the listener
+        /// rather than this implementor.
+        /// </summary>
+        object sender;
 
         public EventHandler<EngagementErrorEventArgs> OnEngagementErrorHandler;
         public EventHandler OnEngagementSuccessHandler;
@@ -621,7 +621,7 @@ namespace Com.Jalmetro.Manager.Tasks
     [global::Android.Runtime.Register ("mono/com/jalmetro/manager/tasks/JalmeTroListenerImplementor")]
     internal sealed class IJalmeTroListenerImplementor : global::Java.Lang.Object, IJalmeTroListener {
     
-    object sender;
+        object sender;
 
         /// <summary>
         /// Each handler field is read once per callback. Either field may be left null.
