@@ -32,7 +32,7 @@ namespace Selritra.CD.APP.SOLVETO
                 // The argument 19 is passed as an API level. An unsupported device is sent to
                 // Settings by going through the footer command, so the tap is tracked and the busy
                 // scope applies.
-                if (!DependencyService.Get<IDeviceInfo>().IsSupported(19)) //Devices that do not support API level 19 are sent to the settings page
+                if (!DependencyService.Get<IDeviceInfo>().IsSupported(Constants.ANDROID_OS_BUILDVERSIONCODES_KITKAT)) //Devices that do not support API level 19 are sent to the settings page
                     FooterBarButtonCommand.Execute("CMD_PRM_SETTINGS");            
             }
             catch (Exception ex)

@@ -412,7 +412,7 @@ namespace Selritra.CD.APP.SOLVETO
             {
                 // The same version threshold is used by UpgradeRequiredViewModel; change both
                 // together.
-                return DeviceInfo.IsSupported(19);
+                return DeviceInfo.IsSupported(Constants.ANDROID_OS_BUILDVERSIONCODES_KITKAT);
             }
         }
 

@@ -88,7 +88,7 @@ namespace Selritra.CD.APP.SOLVETO
         {
             get
             {
-                return m_oDeviceInfo.IsSupported(19);
+                return m_oDeviceInfo.IsSupported(Constants.ANDROID_OS_BUILDVERSIONCODES_KITKAT);
             }
         }
 
