@@ -153,8 +153,8 @@ namespace Selritra.CD.APP.SOLVETO
             Dictionary<string,object> dictLifecycleData=new Dictionary<string,object>();
             // Blocks on async checks with GetResult; avoid calling this on a thread whose
             // synchronization context the awaited code needs.
-            dictLifecycleData.Add("IsDeviceBioAuthCapable", DependencyService.Get<BiometricHelper>().CheckDeviceHarwareForBiometricA(false).GetAwaiter().GetResult());
-            dictLifecycleData.Add("IsDeviceBioAuthEnabled", DependencyService.Get<BiometricHelper>().CheckOSEnabledForBiometricB().GetAwaiter().GetResult());
+            dictLifecycleData.Add("IsDeviceBioAuthCapable", DependencyService.Get<BiometricHelper>().CheckDeviceHardwareForBiometric(false).GetAwaiter().GetResult());
+            dictLifecycleData.Add("IsDeviceBioAuthEnabled", DependencyService.Get<BiometricHelper>().CheckOSEnabledForBiometric().GetAwaiter().GetResult());
             dictLifecycleData.Add("IsAppBioAuthEnabled",    SettingsHelper.ReadItem(SettingsHelper.Item.EnableBiometricAppLevel, (bool?)false).Value);
             DependencyService.Get<IAnalytics>().CollectLifeCycleData(dictLifecycleData);
         }

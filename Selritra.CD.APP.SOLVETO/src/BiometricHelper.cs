@@ -82,8 +82,8 @@ namespace Selritra.CD.APP.SOLVETO
             {
 
             bool boolSDKSupported = CheckSDKSupport();
-            bool boolDeviceHardWareSupportForBiometric = await DependencyService.Get<BiometricHelper>().CheckDeviceHarwareForBiometricA();
-            bool boolIfBiometricInitializedIn_OS = await DependencyService.Get<BiometricHelper>().CheckOSEnabledForBiometricB();
+            bool boolDeviceHardWareSupportForBiometric = await DependencyService.Get<BiometricHelper>().CheckDeviceHardwareForBiometric();
+            bool boolIfBiometricInitializedIn_OS = await DependencyService.Get<BiometricHelper>().CheckOSEnabledForBiometric();
             // All five conditions are read before the result is built, so each check runs even
             // when an earlier one is false.
             bool isBiometricEnabled_App = SettingsHelper.ReadItem(SettingsHelper.Item.EnableBiometricAppLevel, (bool?)false).Value;
@@ -110,8 +110,8 @@ namespace Selritra.CD.APP.SOLVETO
         {
             try
             {
-            bool bBiometricHWSupport = await DependencyService.Get<BiometricHelper>().CheckDeviceHarwareForBiometricA();
-            bool bBiometricenabledatOS = await DependencyService.Get<BiometricHelper>().CheckOSEnabledForBiometricB();
+            bool bBiometricHWSupport = await DependencyService.Get<BiometricHelper>().CheckDeviceHardwareForBiometric();
+            bool bBiometricenabledatOS = await DependencyService.Get<BiometricHelper>().CheckOSEnabledForBiometric();
             bool boolSDKSupported = CheckSDKSupport();
             bool bIsUserLoggedIn = UserInfoHelper.IsUserLoggedIn;
 
@@ -154,7 +154,7 @@ namespace Selritra.CD.APP.SOLVETO
             return CrossFingerprint.Current.GetAuthenticationTypeAsync();
         }
 
-        public async Task<bool> CheckOSEnabledForBiometricB()
+        public async Task<bool> CheckOSEnabledForBiometric()
         {
             FingerprintAvailability _FingerprintAvailability = await GetAvailabilityAsync(false);
             // This also requires the biometric_android feature flag, so on iOS it is true only if
@@ -175,12 +175,12 @@ namespace Selritra.CD.APP.SOLVETO
         /// <summary>
         /// Checks if the device is ready for Biometric authentication. Meaning TouchID/FingerPrint hardware is present in device
         /// </summary>
-        public async Task<bool> CheckDeviceHarwareForBiometricA(bool allowAlternativeAuthentication=false)
+        public async Task<bool> CheckDeviceHardwareForBiometric(bool allowAlternativeAuthentication=false)
         {
             // The allowAlternativeAuthentication argument is ignored; the plugin is always asked
             // with false.
-            bool isBiometrcA = await CrossFingerprint.Current.IsAvailableAsync(false);
-            return isBiometrcA;
+            bool isBiometricAvailable = await CrossFingerprint.Current.IsAvailableAsync(false);
+            return isBiometricAvailable;
         }
 
         /// <summary>

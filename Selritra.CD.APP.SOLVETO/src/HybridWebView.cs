@@ -110,8 +110,8 @@ namespace Selritra.CD.APP.SOLVETO
             BiometricHelper oBiometricHelper = DependencyService.Get<BiometricHelper>();
             Dictionary<string, string> oBiometricHeaders = new Dictionary<string, string>();
             // Blocks the calling thread until each async biometric check finishes.
-            oBiometricHeaders.Add("SHS-BA-DEVICE", oBiometricHelper.CheckDeviceHarwareForBiometricA(false).GetAwaiter().GetResult().ToString());
-            oBiometricHeaders.Add("SHS-BA-OS", oBiometricHelper.CheckOSEnabledForBiometricB().GetAwaiter().GetResult().ToString());
+            oBiometricHeaders.Add("SHS-BA-DEVICE", oBiometricHelper.CheckDeviceHardwareForBiometric(false).GetAwaiter().GetResult().ToString());
+            oBiometricHeaders.Add("SHS-BA-OS", oBiometricHelper.CheckOSEnabledForBiometric().GetAwaiter().GetResult().ToString());
             oBiometricHeaders.Add("SHS-BA-APP", SettingsHelper.ReadItem(SettingsHelper.Item.EnableBiometricAppLevel, false).Value.ToString());
 
             // The dictionary is new and never receives SHS-BA-TOKEN outside this branch, so the

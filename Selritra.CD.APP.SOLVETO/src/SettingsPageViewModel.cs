@@ -286,7 +286,7 @@ namespace Selritra.CD.APP.SOLVETO
 
             BiometricHelper bioHelper = DependencyService.Get<BiometricHelper>();
             // Check if the Device AND Local Device OS supports biometric check.
-            bool bCanUseBiometric = bioHelper.CheckDeviceHarwareForBiometricA(allowAlternativeAuthentication: false).GetAwaiter().GetResult();
+            bool bCanUseBiometric = bioHelper.CheckDeviceHardwareForBiometric(allowAlternativeAuthentication: false).GetAwaiter().GetResult();
             
             //Set Biometrics Switch according to the wider decision whether 'Biometrics' aka. Touch ID through fingerprintPlugin is able to work.
             if (bCanUseBiometric == false)
