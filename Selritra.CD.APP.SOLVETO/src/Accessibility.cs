@@ -78,8 +78,8 @@ namespace Selritra.CD.APP.SOLVETO
                 {
                     return;
                 }
-                var s_Enum = (AccessibilityTraits)newValue;
-                bool registerRouter = (s_Enum != AccessibilityTraits.None);
+                var eTraits = (AccessibilityTraits)newValue;
+                bool registerRouter = (eTraits != AccessibilityTraits.None);
                 if (registerRouter)
                 {
                     // The check stops a second effect from being added when the traits change from

@@ -64,14 +64,14 @@ namespace Selritra.CD.APP.SOLVETO
         /// </summary>
         public void AddLegacyTransitionCookie(string szName, string szValue)
         {
-            string szHomeURL = WebNavigationManager.URLS.TRANSITION;
+            string szTransitionURL = WebNavigationManager.URLS.TRANSITION;
             Cookie oTransitionCookie = new Cookie(szName, szValue, "/");
             oTransitionCookie.HttpOnly = false;
 
 
             oTransitionCookie.Expires = DateTime.Now.AddDays(1);
             // Throws if TRANSITION is not an absolute URI or if Cookies has been set to null.
-            Cookies.Add(new Uri(szHomeURL), oTransitionCookie);
+            Cookies.Add(new Uri(szTransitionURL), oTransitionCookie);
         }
 
         private void AddCookie(string szName, string szValue, string szPath)

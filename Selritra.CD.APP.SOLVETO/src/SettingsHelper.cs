@@ -385,7 +385,7 @@ namespace Selritra.CD.APP.SOLVETO
             {
                 var iSolrirelSDK = DependencyService.Get<ISolrirelSDK>();
                 var bPushPromo = SettingsHelper.ReadItem(SettingsHelper.Item.PushPromotion).HasValue ? (SettingsHelper.ReadItem(SettingsHelper.Item.PushPromotion).Value) : false;
-                var bPoconoPush = SettingsHelper.ReadItem(SettingsHelper.Item.PushServiceDelivery).HasValue ? (SettingsHelper.ReadItem(SettingsHelper.Item.PushServiceDelivery).Value) : false;
+                var bPushServiceDelivery = SettingsHelper.ReadItem(SettingsHelper.Item.PushServiceDelivery).HasValue ? (SettingsHelper.ReadItem(SettingsHelper.Item.PushServiceDelivery).Value) : false;
 
                 var szDeviceID = iSolrirelSDK.GetDeviceIdFromSolrirel();
 
@@ -393,7 +393,7 @@ namespace Selritra.CD.APP.SOLVETO
                 int iCustomerNumber = SettingsHelper.ReadItem(Item.CustomerNumber, 0) ?? 0;
 
                 if (iCustomerNumber != 0)
-                    await DependencyService.Get<IServiceCalls>().SetPustNotificationPreferences(szDeviceID, bPushPromo, bPoconoPush, "RSP");
+                    await DependencyService.Get<IServiceCalls>().SetPustNotificationPreferences(szDeviceID, bPushPromo, bPushServiceDelivery, "RSP");
             }
             catch (NoConnectivityException)
             {
