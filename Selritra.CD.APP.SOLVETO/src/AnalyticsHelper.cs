@@ -155,7 +155,7 @@ namespace Selritra.CD.APP.SOLVETO
             // synchronization context the awaited code needs.
             dictLifecycleData.Add("IsDeviceBioAuthCapable", DependencyService.Get<BiometricHelper>().CheckDeviceHardwareForBiometric(false).GetAwaiter().GetResult());
             dictLifecycleData.Add("IsDeviceBioAuthEnabled", DependencyService.Get<BiometricHelper>().CheckOSEnabledForBiometric().GetAwaiter().GetResult());
-            dictLifecycleData.Add("IsAppBioAuthEnabled",    SettingsHelper.ReadItem(SettingsHelper.Item.EnableBiometricAppLevel, (bool?)false).Value);
+            dictLifecycleData.Add("IsAppBioAuthEnabled",    SettingsHelper.ReadItem(SettingsHelper.Item.EnableBiometricAppLevel, false).Value);
             DependencyService.Get<IAnalytics>().CollectLifeCycleData(dictLifecycleData);
         }
     }

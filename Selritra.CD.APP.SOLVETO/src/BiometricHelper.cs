@@ -86,7 +86,7 @@ namespace Selritra.CD.APP.SOLVETO
             bool boolIfBiometricInitializedIn_OS = await DependencyService.Get<BiometricHelper>().CheckOSEnabledForBiometric();
             // All five conditions are read before the result is built, so each check runs even
             // when an earlier one is false.
-            bool isBiometricEnabled_App = SettingsHelper.ReadItem(SettingsHelper.Item.EnableBiometricAppLevel, (bool?)false).Value;
+            bool isBiometricEnabled_App = SettingsHelper.ReadItem(SettingsHelper.Item.EnableBiometricAppLevel, false).Value;
             bool isAuthregistered_Device = UserInfoHelper.DisplayBiometriclogin;
                 	
             return boolSDKSupported && boolDeviceHardWareSupportForBiometric && boolIfBiometricInitializedIn_OS && isBiometricEnabled_App && isAuthregistered_Device;

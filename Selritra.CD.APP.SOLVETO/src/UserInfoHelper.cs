@@ -23,9 +23,9 @@ namespace Selritra.CD.APP.SOLVETO
             get
             {
                 bool? push;
-                push = SettingsHelper.ReadItem<bool?>(SettingsHelper.Item.PushServiceDelivery, (bool?)null);
+                push = SettingsHelper.ReadItem<bool?>(SettingsHelper.Item.PushServiceDelivery, null);
                 if (!push.HasValue)
-                    push = SettingsHelper.ReadItem<bool?>(SettingsHelper.Item.PushPromotion, (bool?)null);
+                    push = SettingsHelper.ReadItem<bool?>(SettingsHelper.Item.PushPromotion, null);
                 return push.HasValue;
             }
         }
@@ -34,7 +34,7 @@ namespace Selritra.CD.APP.SOLVETO
             get
             {
                 bool? pushDeliveryExist;
-                pushDeliveryExist = SettingsHelper.ReadItem<bool?>(SettingsHelper.Item.PushDelivery, (bool?)null);
+                pushDeliveryExist = SettingsHelper.ReadItem<bool?>(SettingsHelper.Item.PushDelivery, null);
                 return pushDeliveryExist.HasValue;
             }
         }
@@ -44,7 +44,7 @@ namespace Selritra.CD.APP.SOLVETO
             get
             {
                 bool? pushServiceExist;
-                pushServiceExist = SettingsHelper.ReadItem<bool?>(SettingsHelper.Item.PushService, (bool?)null);
+                pushServiceExist = SettingsHelper.ReadItem<bool?>(SettingsHelper.Item.PushService, null);
                 return pushServiceExist.HasValue;
             }
         }
@@ -54,7 +54,7 @@ namespace Selritra.CD.APP.SOLVETO
             get
             {
                 bool? pushServiceDeliveryExist;
-                pushServiceDeliveryExist = SettingsHelper.ReadItem<bool?>(SettingsHelper.Item.PushServiceDelivery, (bool?)null);
+                pushServiceDeliveryExist = SettingsHelper.ReadItem<bool?>(SettingsHelper.Item.PushServiceDelivery, null);
                 return pushServiceDeliveryExist.HasValue;
             }
         }
@@ -64,7 +64,7 @@ namespace Selritra.CD.APP.SOLVETO
             get
             {
                 bool? pushPromotionExist;
-                pushPromotionExist = SettingsHelper.ReadItem<bool?>(SettingsHelper.Item.PushPromotion, (bool?)null);
+                pushPromotionExist = SettingsHelper.ReadItem<bool?>(SettingsHelper.Item.PushPromotion, null);
                 return pushPromotionExist.HasValue;
             }
         }
