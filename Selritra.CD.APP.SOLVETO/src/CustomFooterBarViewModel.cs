@@ -271,8 +271,6 @@ namespace Selritra.CD.APP.SOLVETO
 
             if(this is SettingsPageViewModel)
             {
-                // This variable is not used in the rest of the method.
-                App oApp = (App)Application.Current;
                 //We can navigate directly to the URL if our URL is of known core URL types
                 //otherwise we have to request a dynamic URL update from the service and cause the settings page
                 //to re-display to get that data.

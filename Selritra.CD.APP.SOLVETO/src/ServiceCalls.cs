@@ -89,7 +89,7 @@ namespace Selritra.CD.APP.SOLVETO
 
                 // The result is not checked. The fetch inside the script does not report back, so
                 // a failed request only shows up in the page console.
-                var result1 = await WebNavigationManager.Instance.Browser.EvaluateJavascript(jsCallServiceFunction);
+                await WebNavigationManager.Instance.Browser.EvaluateJavascript(jsCallServiceFunction);
 
                 // Each argument is serialized as JSON so that it forms a valid JavaScript string
                 // literal. Null values become "". The flags are sent as the strings "True" and
@@ -109,7 +109,7 @@ namespace Selritra.CD.APP.SOLVETO
                 {
                     this.m_oLogging.LogInfo("iOS - "+jsCallServiceFunction);
                 }
-                var result2 = await WebNavigationManager.Instance.Browser.EvaluateJavascript(jsCallServiceFunction);
+                await WebNavigationManager.Instance.Browser.EvaluateJavascript(jsCallServiceFunction);
             } else
             {
                 this.m_oLogging.LogInfo(sProviderId + " - No Connectivity for sending push settings");

@@ -403,7 +403,7 @@ namespace Selritra.CD.APP.SOLVETO
             if(iMSWait > 0)
                 await Task.Delay(iMSWait);
             
-            eConnectivityState eConnState = WebNavigationManager.Instance.CheckForConnectivity();
+            WebNavigationManager.Instance.CheckForConnectivity();
         }
 
         private string m_szWebSitePrefix = null;
@@ -605,12 +605,9 @@ namespace Selritra.CD.APP.SOLVETO
 
         private async Task<bool> AskForConfirmationToLeave()
         {
-            bool bReasonComplete = false;
-
             bool bWantToLeave = await Xamarin.Forms.Application.Current.MainPage.DisplayAlert("Wait!", "You are about to leave the Zenbemex app. \r\n\r\nWould you like to continue?", "Yes", "No");
-            bReasonComplete = bWantToLeave;
 
-            return bReasonComplete;
+            return bWantToLeave;
         }
 
         /// <summary>
