@@ -14,20 +14,20 @@ namespace Selritra.CD.APP.SOLVETO.Droid
             return Visitor.AppendToURL(szURL);
         }
 
-        public void TrackAction(string szParam1, IDictionary<string, object> oDctParam2)
+        public void TrackAction(string szAction, IDictionary<string, object> oDctContextData)
         {
-            if (oDctParam2 != null)
-                Com.Adobe.Mobile.Analytics.TrackAction(szParam1, ConvertToJava(oDctParam2));
+            if (oDctContextData != null)
+                Com.Adobe.Mobile.Analytics.TrackAction(szAction, ConvertToJava(oDctContextData));
             else
-                Com.Adobe.Mobile.Analytics.TrackAction(szParam1, null);
+                Com.Adobe.Mobile.Analytics.TrackAction(szAction, null);
         }
 
-        public void TrackState(string szParam1, IDictionary<string, object> oDctParam2)
+        public void TrackState(string szState, IDictionary<string, object> oDctContextData)
         {
-            if (oDctParam2 != null)
-                Com.Adobe.Mobile.Analytics.TrackState(szParam1, ConvertToJava(oDctParam2));
+            if (oDctContextData != null)
+                Com.Adobe.Mobile.Analytics.TrackState(szState, ConvertToJava(oDctContextData));
             else
-                Com.Adobe.Mobile.Analytics.TrackState(szParam1, null);
+                Com.Adobe.Mobile.Analytics.TrackState(szState, null);
         }
 
         private IDictionary<string, Java.Lang.Object> ConvertToJava(IDictionary<string, object> oDct)

@@ -15,8 +15,8 @@ namespace Selritra.CD.APP.SOLVETO
     /// </summary>
     public interface IAnalytics
     {
-        void TrackAction(string szParam1, IDictionary<string, object> oDctParam2);
-        void TrackState(string szParam1, IDictionary<string, object> oDctParam2);
+        void TrackAction(string szAction, IDictionary<string, object> oDctContextData);
+        void TrackState(string szState, IDictionary<string, object> oDctContextData);
         /// <summary>
         /// Returns the URL with visitor details appended so a web page can link the visit to this
         /// app user.
